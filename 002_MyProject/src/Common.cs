@@ -23,3 +23,12 @@ namespace HDM9000Downloader
         }
     }
 }
+
+namespace HDM9000Downloader
+{
+    public enum _BOOT_OPT
+    {
+        _NORMAL_START,
+        _FORCE_OVERWRITE
+    }
+}

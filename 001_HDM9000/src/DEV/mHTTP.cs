@@ -745,7 +745,7 @@ namespace HDM9000
                 url = CommonMdl.TSTRoot + "hdm8000/";
             }
 
-            string reqStr = "serial=" + CommonMdl.HDM8000Info.Serial;
+            string reqStr = "serial=" + CommonMdl.HDM9000Info.Serial;
             byte[] postData = System.Text.Encoding.ASCII.GetBytes(reqStr);
 
             var webReq = WebRequest.Create(url + http_mod.H_ACTIVATE_URL);
@@ -1286,7 +1286,7 @@ namespace HDM9000
                 JsonCom.Target = "check_new_android.php";
                 ////セット
                 var Params = new Hashtable();
-                Params.Add("serial", CommonMdl.HDM8000Info.HdmSerial);
+                Params.Add("serial", CommonMdl.HDM9000Info.HdmSerial);
 
                 JsonData = new JsonMdl.ActionData();
                 JsonData.Parameter = Params;
@@ -1395,7 +1395,7 @@ namespace HDM9000
                 JsonCom.Target = "check_new_firmware.php";
                 ////セット
                 var Params = new Hashtable();
-                Params.Add("serial", CommonMdl.HDM8000Info.HdmSerial);
+                Params.Add("serial", CommonMdl.HDM9000Info.HdmSerial);
 
                 JsonData = new JsonMdl.ActionData();
                 JsonData.Parameter = Params;

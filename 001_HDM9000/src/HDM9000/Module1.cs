@@ -73,6 +73,7 @@ namespace HDM9000
         NO_CONNECT = -1,
         NO_ADD_TP,
         NO_REGIST_DRAVIRIA,
+        NO_SET_LIMIT,
         NO_GET_LIMIT,
         OUT_LIMIT,
         NORMAL

@@ -22,3 +22,11 @@ namespace Shell32
         void CopyHere([In, MarshalAs(UnmanagedType.Struct)] object vItem, [Optional, In, MarshalAs(UnmanagedType.Struct)] object vOptions);
     }
 }
+
+namespace Shell32
+{
+    [ComImport, TypeIdentifier, Guid("744129E0-CBE5-11CE-8350-444553540000")]
+    public interface FolderItems
+    {
+    }
+}

@@ -1262,12 +1262,12 @@ namespace HDM9000
 				{
 					File.Delete(filename);
 				}
-				string logDir = ConfigModule.USB_TPBOX_DRIVE + "LOGs";
+				string logDir = ConfigModule.USB_TPBOX_DRIVE + "\\LOGs";
 				bool recurse = true;
 				FastZip fastZip = new FastZip();
 				fastZip.CreateEmptyDirectories = true;
 				fastZip.UseZip64 = UseZip64.Dynamic;
-				if (File.Exists(filename))
+				if (Directory.Exists(logDir))
 				{
 					fastZip.CreateZip(filename, logDir, recurse, null, null);
 					result = true;

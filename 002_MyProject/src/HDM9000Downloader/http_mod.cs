@@ -1,4 +1,4 @@
-using JsonMdl;
+using static HDM9000Downloader.JsonMdl;
 using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.Collections;

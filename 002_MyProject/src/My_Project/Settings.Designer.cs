@@ -40,7 +40,7 @@ namespace HDM9000Downloader.My
 					global::System.Threading.Monitor.Enter(obj);
 					try {
 						if ((addedHandler == false)) {
-							global::Microsoft.VisualBasic.ApplicationServices.ApplicationBase currentApplication = global::HDM9000Downloader.My.MyProject.Application;
+							global::Microsoft.VisualBasic.ApplicationServices.WindowsFormsApplicationBase currentApplication = global::HDM9000Downloader.My.MyProject.Application;
 							
 							// 更新後も設定が保持されるように、終了イベントのハンドラを追加します
 							currentApplication.Shutdown += AutoSaveSettings;

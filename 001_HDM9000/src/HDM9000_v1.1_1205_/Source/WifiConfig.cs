@@ -176,7 +176,7 @@ namespace HDM9000
         {
             WifiSetting.mode = _WifiMode._WIFIMODE_AP;
             WifiSetting.ap.security_type = _SecurityType._SECTYPE_OPEN;
-            var defaultSSID = "HDM-" + CommonMdl.HDM8000Info.Serial;
+            var defaultSSID = "HDM-" + CommonMdl.HDM9000Info.Serial;
             CommonMdl.SetBytesValue(ref WifiSetting.ap.essid, System.Text.Encoding.ASCII.GetBytes(defaultSSID), 64);
             WifiSetting.cli.ip_mode = _IPMode._IPMODE_DHCP;
             WifiSetting.cli.security_type = _SecurityType._SECTYPE_OPEN;
