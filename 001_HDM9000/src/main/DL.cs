@@ -1262,7 +1262,7 @@ namespace HDM9000
 				{
 					File.Delete(filename);
 				}
-				string logDir = ConfigModule.USB_TPBOX_DRIVE + "\\LOGs";
+				string logDir = ConfigModule.USB_TPBOX_DRIVE + "LOGs";
 				bool recurse = true;
 				FastZip fastZip = new FastZip();
 				fastZip.CreateEmptyDirectories = true;
