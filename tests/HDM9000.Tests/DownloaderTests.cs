@@ -1,4 +1,5 @@
 using System.IO;
+using System.Net;
 using HDM9000Downloader;
 using Xunit;
 
@@ -26,6 +27,57 @@ namespace HDM9000.Tests
                 {
                     Child.KillAll(dir);
                 }
+            }
+        }
+
+        // Any argument other than v=… or TST: start the HDM9000.exe beside it, exit, download nothing.
+        [Fact]
+        public void OtherArgumentStartsTheExistingExeWithoutDownloading()
+        {
+            var offered = Path.Combine(Paths.Bin, "HDM9000Downloader.exe");
+            using (var server = new StubServer("--exe", offered, "--exe-version", "1.1.0"))
+            {
+                var dir = Child.CopyBin();
+                try
+                {
+                    Child.Run(dir, "HDM9000Downloader.exe", "run", server);
+                    Assert.True(server.Saw("tp_connect.php"), "HDM9000.exe was not started");
+                    Assert.False(server.Saw("get_new_exe.php", 1), "the downloader asked for a download");
+                    Assert.Equal(File.ReadAllBytes(Path.Combine(Paths.Bin, "HDM9000.exe")), File.ReadAllBytes(Path.Combine(dir, "HDM9000.exe")));
+                }
+                finally
+                {
+                    Child.KillAll(dir);
+                }
+            }
+        }
+
+        // The connection check: 407 from the proxy → 2 (ProxyAuth follows), no answer at all → -1.
+        [Fact]
+        public void ConnectionCheckTellsProxyAuthenticationFromNoConnection()
+        {
+            Common.gTestFlag = false;
+            using (new StubServer("--proxy-user", "u", "--proxy-pass", "p").Use())
+            {
+                int status = 0;
+                new Ui().Run(() => { using (var form = new Form1()) status = form.checkWebConnect(); });
+                Assert.Equal(2, status);
+            }
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:1");
+            new Ui().Run(() => { using (var form = new Form1()) Assert.Equal(-1, form.checkWebConnect()); });
+        }
+
+        // No file on offer: getNewProgramFilePath is false and hands back the server's reason (shown to the user).
+        [Fact]
+        public void NoFileOfferedGivesTheServersReason()
+        {
+            using (new StubServer().Use())
+            {
+                Common.gTestFlag = false;
+                Common.NetStatus = 0;
+                var path = "";
+                Assert.False(HDM9000Downloader.http_mod.getNewProgramFilePath(new[] { "HDM9000Downloader.exe" }, ref path));
+                Assert.Equal("現在ダウンロードできるHDM9000.exeはありません。", path);
             }
         }
     }
