@@ -204,6 +204,25 @@ namespace HDM9000.Tests
         {
             using (var p = Process.Start(new ProcessStartInfo("pkill", "-f \"" + dir + "\"") { UseShellExecute = false }))
                 p.WaitForExit();
+            foreach (var id in Running(dir).Keys)
+                using (var p = Process.Start(new ProcessStartInfo("kill", id.ToString()) { UseShellExecute = false, RedirectStandardError = true }))
+                    p.WaitForExit();
+        }
+
+        // Command lines, by process id, of the programs running from that folder (by their MONO_PATH, as HDM9000.exe
+        // starts "HDM9000Downloader.exe" without the folder in its command line).
+        public static Dictionary<int, string> Running(string dir)
+        {
+            var found = new Dictionary<int, string>();
+            var info = new ProcessStartInfo("sh", "-c \"grep -lzxF MONO_PATH=$0 /proc/[0-9]*/environ 2>/dev/null\" \"" + dir + "\"")
+            {
+                UseShellExecute = false, RedirectStandardOutput = true
+            };
+            using (var p = Process.Start(info))
+                foreach (var environ in p.StandardOutput.ReadToEnd().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
+                    try { found[int.Parse(environ.Split('/')[2])] = File.ReadAllText(environ.Replace("environ", "cmdline")).Replace('\0', ' ').Trim(); }
+                    catch (IOException) { }
+            return found;
         }
 
         private static string Xdotool(string args)
