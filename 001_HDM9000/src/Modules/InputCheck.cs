@@ -27,10 +27,10 @@ namespace HDM9000
 			return Regex.IsMatch(pStr, "^[0-9]{3}-[0-9]{4}$");
 		}
 
-		// 電話番号 (市外局番から、ハイフン区切りまたは数字のみ10～11桁)
+		// 電話番号 (市外局番から、ハイフン区切りまたは数字のみ、数字10～11桁)
 		public static bool CheckPhoneNumber(string pStr)
 		{
-			return Regex.IsMatch(pStr, "^0[0-9]{1,4}-[0-9]{1,4}-[0-9]{3,4}$") || Regex.IsMatch(pStr, "^0[0-9]{9,10}$");
+			return (Regex.IsMatch(pStr, "^0[0-9]{1,4}-[0-9]{1,4}-[0-9]{3,4}$") || Regex.IsMatch(pStr, "^0[0-9]{9,10}$")) && Regex.IsMatch(pStr.Replace("-", ""), "^[0-9]{10,11}$");
 		}
 
 		public static bool CheckMailAddress(string pStr)
