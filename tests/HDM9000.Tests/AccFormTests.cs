@@ -68,6 +68,8 @@ namespace HDM9000.Tests
                         }
                         else
                         {
+                            acc.btn_DispQuestion.PerformClick();
+                            seen.Add(acc.PanelQuestion.Visible + "|" + acc.cmbQuestion1.Text);
                             acc.lblTel.Text = "03-9876-5432";
                         }
                         acc.btn_OK.PerformClick();
@@ -86,7 +88,7 @@ namespace HDM9000.Tests
                     }
                 });
                 Assert.Empty(ui.Messages);
-                Assert.Equal(new[] { "47|||True", "47|東京都|試験工業株式会社|False" }, seen);
+                Assert.Equal(new[] { "47|||True", "47|東京都|試験工業株式会社|False", "True|指定工場（分解整備）" }, seen);
                 Assert.Equal(new[] { "試験工業株式会社|03-1111-2222|試験商会", "試験工業株式会社|03-1111-2222|試験商会", "03-9876-5432" }, labels);
                 Assert.Equal(new[] { "試験工業株式会社|ｼｹﾝｺｳｷﾞｮｳ|13|東京都|03-9876-5432|試験商会|1|指定工場（分解整備）" },
                     server.Sql("SELECT m02_com_name, m02_com_kana, m02_pref_cd, m02_pref_nm, m02_tel, m01_buy_place, m02_agree_ymd != '', t11_answer_1" +
