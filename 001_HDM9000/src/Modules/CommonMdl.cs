@@ -116,7 +116,6 @@ namespace HDM9000
 			{
 				if (File.Exists(pPath))
 				{
-					File.SetAttributes(pPath, FileAttributes.Normal);
 					File.Delete(pPath);
 				}
 				return true;
