@@ -34,6 +34,7 @@ namespace HDM9000.Tests
                         }
                         state.Add(main.lblOptEU.Text + "|" + main.btnOptEU.Enabled);
                         state.Add(main.lblOptDPF.Text + "|" + main.btnOptDPF.Enabled);
+                        state.Add(main.lblOptAIM.Text + "|" + main.btnOptAIM.Enabled);
                     }
                 });
                 Assert.Empty(ui.Messages);
@@ -41,7 +42,7 @@ namespace HDM9000.Tests
                 Assert.Equal("■輸入車ソフト追加申込|輸入車ソフト追加をご希望のお客様は、振込用紙発行ボタンを押下してください。弊社より、後日振込用紙を送付させていただきます。", dialogs[0]);
                 Assert.StartsWith("■国産トラックDPFソフト追加申込|", dialogs[1]);
                 Assert.StartsWith("■エーミングモードソフト追加申込|", dialogs[2]);
-                Assert.Equal(new[] { "申込済|False", "申込済|False" }, state);
+                Assert.Equal(new[] { "申込済|False", "申込済|False", "申込済|False" }, state);
                 Assert.Equal(new[] { "0|申込済", "1|申込済", "2|申込済" },
                     server.Sql("SELECT t12_opt, t12_status FROM t12_option WHERE t12_serial_no = '9000123' ORDER BY t12_opt"));
             }

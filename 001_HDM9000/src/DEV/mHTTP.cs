@@ -1646,6 +1646,12 @@ namespace HDM9000
                             CommonMdl.gAPSStatusInfo.OptTruck = Conversions.ToString(NewLateBinding.LateGet(rt[2], null, "value", new object[] { }, null, null, null));
                             break;
                         }
+
+                    case AddOptForm.OptTypeEnum.AIM:
+                        {
+                            CommonMdl.gAPSStatusInfo.OptAiming = Conversions.ToString(NewLateBinding.LateGet(rt[2], null, "value", new object[] { }, null, null, null));
+                            break;
+                        }
                 }
                 res = true;
             }
