@@ -3,7 +3,7 @@
 
 It replaces the downloads server (www.downloads.example: /hdm9000/*.php, the
 newest HDM9000.exe, the manual) and the update server (www.update-server.example:
-/script/*.php), as the programs' code expects them (see /work/shared/server.md).
+/script/*.php), as the programs' code expects them.
 The programs reach it as their HTTP proxy (http_proxy=http://127.0.0.1:PORT):
 it answers by path for any host, accepts plain paths too, and never connects
 anywhere.  Python 3 standard library only.
