@@ -166,7 +166,7 @@ namespace HDM9000.Tests
             if (drive != null)
             {
                 var config = Path.Combine(dir, "HDM9000.exe.config");
-                File.WriteAllText(config, File.ReadAllText(config).Replace("key=\"USB_TPBOX_DRIVE\" value=\"\"", "key=\"USB_TPBOX_DRIVE\" value=\"" + drive + "\""));
+                File.WriteAllText(config, System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(config), "key=\"USB_TPBOX_DRIVE\" value=\"[^\"]*\"", "key=\"USB_TPBOX_DRIVE\" value=\"" + drive + "\""));
             }
             return dir;
         }
