@@ -36,7 +36,7 @@ namespace HDM9000Downloader
             if (argCnt > 0)
             {
                 string wcmd = Common.cmds[1].Trim();
-                if (Operators.CompareString(wcmd.Substring(0, 2), "v=", false) == 0)
+                if (wcmd.StartsWith("v=", StringComparison.Ordinal))
                 {
                     Common.gBoot = _BOOT_OPT._FORCE_OVERWRITE;
                 }
@@ -171,6 +171,8 @@ namespace HDM9000Downloader
 
         void downloadClient_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
+            if (e.TotalBytesToReceive < 0)
+                return;
             if (PBar.Maximum != e.TotalBytesToReceive)
                 PBar.Maximum = checked((int)e.TotalBytesToReceive);
             PBar.Value = checked((int)e.BytesReceived);

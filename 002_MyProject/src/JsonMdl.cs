@@ -169,6 +169,10 @@ namespace HDM9000Downloader
 
                 set
                 {
+                    if (!(value is Newtonsoft.Json.Linq.JArray))
+                    {
+                        return;
+                    }
                     cJsonList.Clear();
                     foreach (var l in (IEnumerable)value)
                         cJsonList.Add(RuntimeHelpers.GetObjectValue(l));
@@ -685,7 +689,21 @@ namespace HDM9000Downloader
             private void CallbackMethod(IAsyncResult ar)
             {
                 PostDelegate dg = (PostDelegate)ar.AsyncState;
-                PostFinishEventSender(dg.EndInvoke(ar));
+                HTTPJsonPacket PostPack;
+                try
+                {
+                    PostPack = dg.EndInvoke(ar);
+                }
+                catch (Exception ex)
+                {
+                    JsonErrorEventHandler JsonErrorEvent = this.JsonErrorEvent;
+                    if (JsonErrorEvent != null)
+                    {
+                        JsonErrorEvent(ex.Message, ""); // Jsonのエラーイベントを起動
+                    }
+                    return;
+                }
+                PostFinishEventSender(PostPack);
             }
             #endregion
 
@@ -860,15 +878,18 @@ namespace HDM9000Downloader
                 streamReader.Close();
 
                 // JsonへのコンバートリストおよびJsonパッケージディクショナリの作成
-                if (cPackageCollection.ContainsKey(pKeyName))
+                lock (cPackageCollection)
                 {
-                    cPackageCollection.Remove(pKeyName); // 指定した項目を削除
-                }
+                    if (cPackageCollection.ContainsKey(pKeyName))
+                    {
+                        cPackageCollection.Remove(pKeyName); // 指定した項目を削除
+                    }
 
-                cPackageCollection.Add(pKeyName, PostPack);
-                cPackageList.Clear();
-                foreach (KeyValuePair<string, HTTPJsonPacket> p in cPackageCollection)
-                    cPackageList.Add(p.Value);
+                    cPackageCollection.Add(pKeyName, PostPack);
+                    cPackageList.Clear();
+                    foreach (KeyValuePair<string, HTTPJsonPacket> p in cPackageCollection)
+                        cPackageList.Add(p.Value);
+                }
 
                 return PostPack;
             }

@@ -1,5 +1,7 @@
 using System.IO;
 using System.Net;
+using System.Text;
+using System.Threading;
 using HDM9000Downloader;
 using Xunit;
 
@@ -22,6 +24,33 @@ namespace HDM9000.Tests
                     Assert.True(answered >= 1);
                     Assert.Equal(File.ReadAllBytes(offered), File.ReadAllBytes(Path.Combine(dir, "HDM9000.exe")));
                     Assert.True(server.Saw("tp_connect.php"), "HDM9000.exe was not started");
+                }
+                finally
+                {
+                    Child.KillAll(dir);
+                }
+            }
+        }
+
+        // A "false" from get_new_exe.php is asked again: after one, the download follows; when it lasts, the downloader
+        // gives up with its message instead of asking forever.
+        [Theory]
+        [InlineData(1, true)]
+        [InlineData(int.MaxValue, false)]
+        public void AFalseAnswerIsAskedAgainAFewTimes(int falses, bool downloaded)
+        {
+            var offered = Path.Combine(Paths.Bin, "HDM9000.exe");
+            var count = 0;
+            using (var server = new StubServer("--exe", offered, "--exe-version", "1.1.0"))
+            using (var tamper = new Tamper(server, (path, body) => path.EndsWith("get_new_exe.php") && Interlocked.Increment(ref count) <= falses ? Encoding.UTF8.GetBytes("[\"false\", null, \"\"]") : null))
+            {
+                var dir = Child.CopyBin();
+                try
+                {
+                    File.Delete(Path.Combine(dir, "HDM9000.exe"));
+                    Child.Run(dir, "HDM9000Downloader.exe", "", server, proxy: tamper.Proxy);
+                    Assert.Equal(downloaded, File.Exists(Path.Combine(dir, "HDM9000.exe")));
+                    Assert.Equal(downloaded ? 2 : 1 + HDM9000Downloader.http_mod.RETRY_MAX, count);
                 }
                 finally
                 {

@@ -4,7 +4,9 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -107,6 +109,72 @@ namespace HDM9000.Tests
         }
     }
 
+    // A proxy in front of the server stand-in that plays a failing server: Answer (the URL's path and the request's body)
+    // gives the body of a 200 answer of its own, or null to hand the request on to the stand-in.
+    public sealed class Tamper : IDisposable
+    {
+        private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        private readonly StubServer server;
+        private readonly Func<string, string, byte[]> answer;
+        public string Proxy => "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
+        private static readonly Encoding Raw = Encoding.GetEncoding(28591);
+
+        public Tamper(StubServer server, Func<string, string, byte[]> answer)
+        {
+            this.server = server;
+            this.answer = answer;
+            listener.Start();
+            new Thread(() =>
+            {
+                try { while (true) { var client = listener.AcceptTcpClient(); new Thread(() => Serve(client)) { IsBackground = true }.Start(); } }
+                catch (SocketException) { }
+            }) { IsBackground = true }.Start();
+        }
+
+        public Tamper Use()
+        {
+            Environment.SetEnvironmentVariable("http_proxy", Proxy);
+            WebRequest.DefaultWebProxy = new WebProxy(Proxy);
+            return this;
+        }
+
+        private void Serve(TcpClient client)
+        {
+            using (client)
+            {
+                var stream = client.GetStream();
+                var head = new StringBuilder();
+                while (!head.ToString().EndsWith("\r\n\r\n")) head.Append((char)stream.ReadByte());
+                var lines = head.ToString().Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries).ToList();
+                var length = lines.Where(l => l.StartsWith("Content-Length:", StringComparison.OrdinalIgnoreCase)).Select(l => int.Parse(l.Substring(15))).FirstOrDefault();
+                if (lines.RemoveAll(l => l.StartsWith("Expect:", StringComparison.OrdinalIgnoreCase)) > 0)
+                    stream.Write(Raw.GetBytes("HTTP/1.1 100 Continue\r\n\r\n"), 0, 25);
+                var body = new byte[length];
+                for (var read = 0; read < length; ) read += stream.Read(body, read, length - read);
+                var own = answer(new Uri(lines[0].Split(' ')[1]).AbsolutePath, Encoding.UTF8.GetString(body));
+                byte[] reply;
+                if (own != null)
+                    reply = Raw.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: text/html\r\nContent-Length: " + own.Length + "\r\n\r\n").Concat(own).ToArray();
+                else
+                    using (var up = new TcpClient("127.0.0.1", server.Port))
+                    using (var copy = new MemoryStream())
+                    {
+                        lines.RemoveAll(l => l.StartsWith("Connection:", StringComparison.OrdinalIgnoreCase));
+                        var request = Raw.GetBytes(string.Join("\r\n", lines) + "\r\nConnection: close\r\n\r\n").Concat(body).ToArray();
+                        up.GetStream().Write(request, 0, request.Length);
+                        up.GetStream().CopyTo(copy);
+                        reply = copy.ToArray();
+                    }
+                // One request a connection: the client is told so after the status line.
+                var status = Array.IndexOf(reply, (byte)'\n') + 1;
+                reply = reply.Take(status).Concat(Raw.GetBytes("Connection: close\r\n")).Concat(reply.Skip(status)).ToArray();
+                stream.Write(reply, 0, reply.Length);
+            }
+        }
+
+        public void Dispose() => listener.Stop();
+    }
+
     // Runs program code on its own UI thread. While it runs, every message box is recorded (its text) and answered
     // (by Answer, else its first button), and every other open form is handed to OnForm, which may fill it in and close it.
     public sealed class Ui
@@ -172,7 +240,7 @@ namespace HDM9000.Tests
         }
 
         // Returns how many message boxes were answered.
-        public static int Run(string dir, string exe, string args, StubServer server, int timeoutSeconds = 60)
+        public static int Run(string dir, string exe, string args, StubServer server, int timeoutSeconds = 60, string proxy = null)
         {
             var info = new ProcessStartInfo("mono", "\"" + Path.Combine(dir, exe) + "\" " + args)
             {
@@ -180,7 +248,7 @@ namespace HDM9000.Tests
             };
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
             info.EnvironmentVariables["MONO_PATH"] = dir;
-            info.EnvironmentVariables["http_proxy"] = server.Proxy;
+            info.EnvironmentVariables["http_proxy"] = proxy ?? server.Proxy;
             var title = Path.GetFileNameWithoutExtension(exe);
             var answered = 0;
             using (var p = Process.Start(info))

@@ -12,6 +12,8 @@ namespace HDM9000Downloader
     {
         public const string DRAVIRIA_SERVER = "http://www.downloads.example/hdm9000/";
         public const string TEST_SERVER = "http://203.0.113.10/hdm9000/";
+        //サーバーがエラー(false)を返した時の再試行回数
+        public const int RETRY_MAX = 3;
         private static HttpJsonCommunication _JsonCom;
         public static object syncobj;
 
@@ -35,7 +37,7 @@ namespace HDM9000Downloader
             }
         }
 
-        public static bool getNewProgramFilePath(string[] cmds, ref string pPath)
+        public static bool getNewProgramFilePath(string[] cmds, ref string pPath, int pRetry = 0)
         {
             bool result = false;
             ReturnData rd;
@@ -51,7 +53,6 @@ namespace HDM9000Downloader
             Monitor.Enter(syncObject);
             try
             {
-                syncobj = "getNewProgramFilePath";
 
 
                 JsonCom.Path = DRAVIRIA_SERVER;
@@ -90,10 +91,10 @@ namespace HDM9000Downloader
             }
 
 
-            if (NewLateBinding.LateGet(rd[0], null, "ToString", new object[0] { }, null, null, null).ToString() == "false")
+            if (NewLateBinding.LateGet(rd[0], null, "ToString", new object[0] { }, null, null, null).ToString() == "false" & pRetry < RETRY_MAX)
             {
                 Thread.Sleep(10);
-                getNewProgramFilePath(cmds, ref pPath);
+                result = getNewProgramFilePath(cmds, ref pPath, pRetry + 1);
             }
             else if ((NewLateBinding.LateGet(rd[1], null, "ToString", new object[0] { }, null, null, null).ToString() != "null") & (NewLateBinding.LateGet(rd[1], null, "ToString", new object[0] { }, null, null, null).ToString() != string.Empty))
             {
