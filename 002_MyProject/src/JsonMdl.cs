@@ -851,7 +851,7 @@ namespace HDM9000Downloader
                 // レスポンスの取得
                 System.Net.WebResponse resp = req.GetResponse();
                 System.IO.Stream respStrm = resp.GetResponseStream();
-                StreamReader streamReader = new StreamReader(respStrm, PostPack.Encoding);
+                using StreamReader streamReader = new StreamReader(respStrm, PostPack.Encoding);
                 PostPack.ResponceJsonString = streamReader.ReadToEnd();
 
                 try
