@@ -1510,6 +1510,10 @@ namespace HDM9000
                         Microsoft.VisualBasic.CompilerServices.ProjectData.EndApp();
                     }
                 }
+                else
+                {
+                    return;
+                }
 
                 this.ChangedStatus = true;
             }

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Management;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
@@ -25,9 +26,9 @@ namespace HDM9000 {
         public static void thread_GetWMI() {
             string wmiReturnString = "";
             try {
-                var searcher = new ManagementObjectSearcher();
+                using var searcher = new ManagementObjectSearcher();
                 searcher.Query.QueryString = " SELECT * FROM Win32_PnPEntity " + " WHERE " + " (Name Like '%HDM9000%' " + "  OR  " + "   Name Like '%HDM-9000%') " + "  AND  " + "  ConfigManagerErrorCode = 0 ";
-                var info = searcher.Get();
+                using var info = searcher.Get();
                 foreach (ManagementObject word in info) {
                     string usbWorkString = "";
                     DateTime dateTimeWork = default;
@@ -150,7 +151,7 @@ namespace HDM9000 {
                     if (word["InstallDate"] == null) {
                         usbWorkString += "InstallDate：";
                     } else {
-                        dateTimeWork = Conversions.ToDate(word["InstallDate"]);
+                        dateTimeWork = ManagementDateTimeConverter.ToDateTime(Conversions.ToString(word["InstallDate"]));
                         usbWorkString += "InstallDate：" + string.Format("{0:0000}/{1:00}/{2:00} {3:00}:{4:00}:{5:00}", dateTimeWork.Year, dateTimeWork.Month, dateTimeWork.Day, dateTimeWork.Hour, dateTimeWork.Minute, dateTimeWork.Second);
                     }
 
@@ -159,7 +160,7 @@ namespace HDM9000 {
                     usbWorkString = Conversions.ToString(Operators.ConcatenateObject(usbWorkString, Operators.ConcatenateObject(Operators.ConcatenateObject("Manufacturer：", word["Manufacturer"]), "\r\n")));
                     usbWorkString = Conversions.ToString(Operators.ConcatenateObject(usbWorkString, Operators.ConcatenateObject(Operators.ConcatenateObject("Name：", word["Name"]), "\r\n")));
                     usbWorkString = Conversions.ToString(Operators.ConcatenateObject(usbWorkString, Operators.ConcatenateObject(Operators.ConcatenateObject("PNPDeviceID：", word["PNPDeviceID"]), "\r\n")));
-                    object powerManagementCapabilities = word["PowerManagementCapabilities"];
+                    object powerManagementCapabilities = ((ushort[])word["PowerManagementCapabilities"])?.FirstOrDefault();
                     if (Operators.ConditionalCompareObjectEqual(powerManagementCapabilities, 0, TextCompare: false)) {
                         usbWorkString += "PowerManagementCapabilities：[0] 不明";
                     } else if (Operators.ConditionalCompareObjectEqual(powerManagementCapabilities, 1, TextCompare: false)) {
@@ -226,9 +227,9 @@ namespace HDM9000 {
         public static object getWMIDriveInfo() {
             object ret = "";
             try {
-                var searcher = new ManagementObjectSearcher();
+                using var searcher = new ManagementObjectSearcher();
                 searcher.Query.QueryString = "Select * From Win32_LogicalDisk ";
-                var info = searcher.Get();
+                using var info = searcher.Get();
                 string usbInfo = "";
                 foreach (ManagementObject word in info) {
                     usbInfo = Conversions.ToString(Operators.ConcatenateObject(usbInfo, Operators.ConcatenateObject(Operators.ConcatenateObject(word["Name"], word["VolumeName"]), "\r\n")));

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -123,6 +125,73 @@ namespace HDM9000.Tests
                 });
                 var agree = "登録前に、個人情報保護方針の確認と同意をお願いします。";
                 Assert.Equal(new[] { agree, agree, "会社名を入力してください。" }, ui.Messages);
+            }
+        }
+
+        // Failing answers to what AccForm asks when it opens: a "false" is asked again (after one the prefectures come;
+        // when it lasts the list stays empty, rather than asking forever), and an empty answer leaves the fields empty.
+        [Theory]
+        [InlineData("get_data.php", "[\"false\", null, \"\"]", 1, "47|見本自動車株式会社")]
+        [InlineData("get_data.php", "[\"false\", null, \"\"]", int.MaxValue, "0|見本自動車株式会社")]
+        [InlineData("get_user_data.php", "", 1, "47|")]
+        public void FailingAnswersLeaveTheFormUsable(string action, string answer, int times, string expected)
+        {
+            var count = 0;
+            using (var server = new StubServer())
+            using (new Tamper(server, (path, body) => path.EndsWith(action) && Interlocked.Increment(ref count) <= times ? Encoding.UTF8.GetBytes(answer) : null).Use())
+            {
+                http_mod.DRAVIRIA_SERVER = CommonMdl.HonRoot + "hdm9000/";
+                CommonMdl.HDM9000Info = new HDM9000_INFO { Serial = "9000123" };
+                string seen = null;
+                var ui = new Ui();
+                ui.OnForm = form =>
+                {
+                    if (form is AccForm acc) Once(acc, () =>
+                    {
+                        seen = acc.cmbPref.Items.Count + "|" + acc.lblComName.Text;
+                        acc.btn_CANCEL.PerformClick();
+                    });
+                };
+                ui.Run(() =>
+                {
+                    using (var acc = new AccForm())
+                        acc.ShowDialog();
+                });
+                Assert.Equal(expected, seen);
+            }
+        }
+
+        // A registration that the server refuses (here: a serial it does not know) shows its reason and keeps the form open.
+        [Fact]
+        public void ARefusedRegistrationKeepsTheFormOpen()
+        {
+            using (new StubServer().Use())
+            {
+                http_mod.DRAVIRIA_SERVER = CommonMdl.HonRoot + "hdm9000/";
+                CommonMdl.HDM9000Info = new HDM9000_INFO { Serial = "9999999" };
+                bool? closedByOk = null;
+                var ui = new Ui();
+                ui.OnForm = form =>
+                {
+                    if (form is AccForm acc) Once(acc, () =>
+                    {
+                        Fill(acc);
+                        acc.LinkAgree.LinkVisited = true;
+                        acc.cbAgree.Checked = true;
+                        var closing = false;
+                        acc.FormClosing += (s, e) => closing = true;
+                        acc.btn_OK.PerformClick();
+                        closedByOk = closing;
+                        acc.btn_CANCEL.PerformClick();
+                    });
+                };
+                ui.Run(() =>
+                {
+                    using (var acc = new AccForm())
+                        acc.ShowDialog();
+                });
+                Assert.Equal(new[] { "この機器は登録されていません。販売店にお問い合わせください。" }, ui.Messages);
+                Assert.False(closedByOk);
             }
         }
 

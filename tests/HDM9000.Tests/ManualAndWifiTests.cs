@@ -24,6 +24,20 @@ namespace HDM9000.Tests
             });
         }
 
+        // Answers the manual's save dialog with that file name.
+        private static Ui SaveAs(string target)
+        {
+            var ui = new Ui();
+            ui.OnForm = form =>
+            {
+                // Mono's SaveFileDialog is a form: type the file name and press Save.
+                if (form.Text != "保存先のファイルを選択してください") return;
+                All(form).OfType<ComboBox>().Single(c => c.Text == "HDM9000_manual.pdf").Text = target;
+                All(form).OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+            };
+            return ui;
+        }
+
         [Fact]
         public void TheManualIsSavedWhereTheDialogSays()
         {
@@ -31,17 +45,9 @@ namespace HDM9000.Tests
             {
                 http_mod.HDM9000_MANUAL_PDF = CommonMdl.HonRoot + "hdm_bin/manual/HDM9000_manual.pdf";
                 var target = Path.Combine(Paths.NewTemp(), "manual.pdf");
-                var ui = new Ui();
-                ui.OnForm = form =>
-                {
-                    // Mono's SaveFileDialog is a form: type the file name and press Save.
-                    if (form.Text != "保存先のファイルを選択してください") return;
-                    All(form).OfType<ComboBox>().Single(c => c.Text == "HDM9000_manual.pdf").Text = target;
-                    All(form).OfType<Button>().Single(b => b.Text == "Save").PerformClick();
-                };
                 try
                 {
-                    Click(ui, "btnManual_Click");
+                    Click(SaveAs(target), "btnManual_Click");
                 }
                 catch (Exception e) when (e.InnerException?.InnerException is Win32Exception)
                 {
@@ -53,10 +59,25 @@ namespace HDM9000.Tests
             }
         }
 
+        // A manual that cannot be downloaded (here: not on the server) is said so, and nothing is opened.
+        [Fact]
+        public void AManualThatCannotBeDownloadedIsSaidSo()
+        {
+            using (new StubServer().Use())
+            {
+                http_mod.HDM9000_MANUAL_PDF = CommonMdl.HonRoot + "hdm_bin/manual/none.pdf";
+                var target = Path.Combine(Paths.NewTemp(), "manual.pdf");
+                var ui = SaveAs(target);
+                Click(ui, "btnManual_Click");
+                Assert.StartsWith("マニュアルをダウンロードできませんでした。", Assert.Single(ui.Messages));
+                Assert.False(File.Exists(target));
+            }
+        }
+
         private static uint Djb(byte[] data) => data.Aggregate(5381u, (h, b) => unchecked(h * 33 + b));
 
         // Opens Wi-Fi設定 through brnWiFi_Click on a drive whose pass.ini getSerial has read; use fills it in and clicks.
-        private static void OpenWifi(string drive, Action<WifiConfig> use)
+        private static List<string> OpenWifi(string drive, Action<WifiConfig> use)
         {
             ConfigModule.USB_TPBOX_DRIVE = drive;
             CommonMdl.HDM9000Info = new HDM9000_INFO { Serial = "9000123", Pass = "7K4M2Q9X" };
@@ -73,6 +94,7 @@ namespace HDM9000.Tests
             };
             Click(ui, "brnWiFi_Click");
             Assert.True(used);
+            return ui.Messages;
         }
 
         private static void AssertDefaults(WifiConfig wifi)
@@ -119,6 +141,25 @@ namespace HDM9000.Tests
                 wifi.btnCancel.PerformClick();
             });
             Assert.Equal(saved, File.ReadAllBytes(file));
+        }
+
+        // A save that cannot write the drive (here: a file stands where its wifi folder should be) says so and keeps the
+        // dialog open with what was typed.
+        [Fact]
+        public void AWifiSaveThatFailsSaysSoAndStaysOpen()
+        {
+            var drive = Paths.CopyDevice();
+            var open = false;
+            var messages = OpenWifi(drive, wifi => wifi.BeginInvoke((Action)(() =>
+            {
+                Directory.Delete(Path.Combine(drive, "wifi"), true);
+                File.WriteAllText(Path.Combine(drive, "wifi"), "");
+                wifi.btnSave.PerformClick();
+                open = wifi.Visible;
+                wifi.btnCancel.PerformClick();
+            })));
+            Assert.StartsWith("Wi-Fi設定を保存できませんでした。", Assert.Single(messages));
+            Assert.True(open);
         }
 
         // A settings file whose hash does not match its 280 bytes is not used: the defaults are shown.

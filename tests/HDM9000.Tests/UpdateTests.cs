@@ -89,6 +89,19 @@ namespace HDM9000.Tests
             }
         }
 
+        // An answer of get.php without its "BF" header (an error page) ends the update: nothing is written over the files.
+        [Fact]
+        public void AnAnswerWithoutItsHeaderIsNotWritten()
+        {
+            using (var server = new StubServer())
+            using (new Tamper(server, (path, body) => path.EndsWith("get.php") && body != "f=-1" ? Encoding.ASCII.GetBytes("<html>error</html>") : null).Use())
+            {
+                var drive = Paths.CopyDevice();
+                Assert.Equal("Update failed", Outcome(RunUpdate(drive, Serial, Pass)));
+                Assert.False(File.Exists(Path.Combine(drive, "version.txt")));
+            }
+        }
+
         // The update server's refusals (I: wrong password, U: unknown machine) and a drive without serial end the
         // update with their message, before anything is downloaded or the LOGs files are sent.
         [Theory]

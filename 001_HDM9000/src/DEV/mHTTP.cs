@@ -22,6 +22,8 @@ namespace HDM9000
         public const string LOGSETDIR_URL = "script/logsetdir.php";
         public const string LOGUPLOAD_URL = "script/logupload.php";
         public const string GET_URL = "script/get.php";
+        //サーバーがエラー(false)を返した時の再試行回数
+        public const int RETRY_MAX = 3;
         public static string DRAVIRIA_SERVER = "";
         public const string H_ADD_URL = "add.php";
         public const string H_ACTIVATE_URL = "activate.php";
@@ -593,7 +595,7 @@ namespace HDM9000
             lastData = enc.GetBytes(reqStr);
 
             // File送信データ作成
-            var fileStream = new FileStream(fullpath, FileMode.Open, FileAccess.Read);
+            using var fileStream = new FileStream(fullpath, FileMode.Open, FileAccess.Read);
 
             webReq.ContentLength = postData.Length + lastData.Length + fileStream.Length;
 
@@ -804,7 +806,7 @@ namespace HDM9000
             var webRes = webReq.GetResponse();
             var resStream = webRes.GetResponseStream();
 
-            var resSteamReader = new System.IO.StreamReader(resStream, enc);
+            using var resSteamReader = new System.IO.StreamReader(resStream, enc);
             resJsonStr = resSteamReader.ReadToEnd();
 
             try
@@ -960,7 +962,7 @@ namespace HDM9000
         /// <summary>
         /// コンフィグPHPから全パラメータを取得する
         /// </summary>
-        public static bool getPrefMaster(ref ArrayList pList)
+        public static bool getPrefMaster(ref ArrayList pList, int pRetry = 0)
         {
             var res = false;
             JsonMdl.ReturnData rt;
@@ -970,7 +972,6 @@ namespace HDM9000
             //'####################################################################################
             lock (syncobj)
             {
-                syncobj = "getPrefMaster";
                 JsonCom.Path = http_mod.DRAVIRIA_SERVER;
                 JsonCom.Target = "get_data.php";
 
@@ -991,11 +992,11 @@ namespace HDM9000
                 JsonCom.doPost("getPref", JsonData);
                 rt = JsonCom["getPref"].ReturnData;
             }
-            if (String.Compare(rt[0].ToString(), "false", false) == 0)
+            if (String.Compare(rt[0].ToString(), "false", false) == 0 & pRetry < RETRY_MAX)
             {
                 //'エラー
                 Thread.Sleep(10);
-                getPrefMaster(ref pList);
+                res = getPrefMaster(ref pList, pRetry + 1);
             }
             else if (String.Compare(rt[1].ToString(), "null", false) != 0 & String.Compare(rt[1].ToString(), string.Empty, false) != 0)
             {
@@ -1022,7 +1023,7 @@ namespace HDM9000
         /// <summary>
         /// 端末情報をJSONで取得
         /// </summary>
-        public static object checkMachineRegist()
+        public static object checkMachineRegist(int pRetry = 0)
         {
             const bool result = false;
             JsonMdl.ReturnData rt;
@@ -1031,7 +1032,6 @@ namespace HDM9000
             //'####################################################################################
             lock (syncobj)
             {
-                syncobj = "MachineRegist";
                 JsonCom.Path = http_mod.DRAVIRIA_SERVER;
                 JsonCom.Target = "get_machine_data.php";
 
@@ -1045,11 +1045,11 @@ namespace HDM9000
                 JsonCom.doPost("checkMachineRegist", JsonData);
                 rt = JsonCom["checkMachineRegist"].ReturnData;
             }
-            if (String.Compare(rt[0].ToString(), "false", false) == 0)
+            if (String.Compare(rt[0].ToString(), "false", false) == 0 & pRetry < RETRY_MAX)
             {
                 //'エラー
                 Thread.Sleep(10);
-                checkMachineRegist();
+                return checkMachineRegist(pRetry + 1);
             }
             else if (String.Compare(rt[1].ToString(), "null", false) != 0 & String.Compare(rt[1].ToString(), string.Empty, false) != 0)
             {
@@ -1073,7 +1073,7 @@ namespace HDM9000
         /// <summary>
         /// ユーザー情報取得
         /// </summary>
-        public static object getUserInfoData(ref UserInfo pData)
+        public static object getUserInfoData(ref UserInfo pData, int pRetry = 0)
         {
             const bool result = false;
             JsonMdl.ReturnData rt;
@@ -1082,7 +1082,6 @@ namespace HDM9000
             //'####################################################################################
             lock (syncobj)
             {
-                syncobj = "getPrefMaster";
                 JsonCom.Path = http_mod.DRAVIRIA_SERVER;
                 JsonCom.Target = "get_user_data.php";
 
@@ -1095,11 +1094,11 @@ namespace HDM9000
                 JsonCom.doPost("getUserInfoData", JsonData);
                 rt = JsonCom["getUserInfoData"].ReturnData;
             }
-            if (String.Compare(rt[0].ToString(), "false", false) == 0)
+            if (String.Compare(rt[0].ToString(), "false", false) == 0 & pRetry < RETRY_MAX)
             {
                 //'エラー
                 Thread.Sleep(10);
-                getUserInfoData(ref pData);
+                return getUserInfoData(ref pData, pRetry + 1);
             }
             else if (String.Compare(rt[1].ToString(), "null", false) != 0 & String.Compare(rt[1].ToString(), string.Empty, false) != 0)
             {
@@ -1117,7 +1116,7 @@ namespace HDM9000
         }
 
 
-        public static bool checkNewHDM9000Exe(Version version)
+        public static bool checkNewHDM9000Exe(Version version, int pRetry = 0)
         {
             bool res = false;
             JsonMdl.ReturnData rt;
@@ -1128,7 +1127,6 @@ namespace HDM9000
             //'####################################################################################
             lock (syncobj)
             {
-                syncobj = "checkNewHDM9000Exe";
                 JsonCom.Path = http_mod.DRAVIRIA_SERVER;
                 JsonCom.Target = "check_new_exe.php";
                 ////セット
@@ -1144,11 +1142,11 @@ namespace HDM9000
                 rt = JsonCom["checkNewHDM9000Exe"].ReturnData;
             }
 
-            if (String.Compare(rt[0].ToString(), "false", false) == 0)
+            if (String.Compare(rt[0].ToString(), "false", false) == 0 & pRetry < RETRY_MAX)
             {
                 //'エラー
                 Thread.Sleep(10);
-                checkNewHDM8000Exe(version);
+                res = checkNewHDM9000Exe(version, pRetry + 1);
             }
             else if (String.Compare(rt[1].ToString(), "null", false) != 0 & String.Compare(rt[1].ToString(), string.Empty, false) != 0)
             {
@@ -1194,7 +1192,7 @@ namespace HDM9000
         /// <summary>
         /// 新仕様確認
         /// </summary>
-        public static bool checkNewHDM8000Exe(Version version)
+        public static bool checkNewHDM8000Exe(Version version, int pRetry = 0)
         {
             bool res = false;
             JsonMdl.ReturnData rt;
@@ -1205,7 +1203,6 @@ namespace HDM9000
             //'####################################################################################
             lock (syncobj)
             {
-                syncobj = "checkNewHDM8000Exe";
                 JsonCom.Path = http_mod.DRAVIRIA_SERVER;
                 JsonCom.Target = "check_new_exe.php";
                 ////セット
@@ -1221,11 +1218,11 @@ namespace HDM9000
                 rt = JsonCom["checkNewHDM8000Exe"].ReturnData;
             }
 
-            if (String.Compare(rt[0].ToString(), "false", false) == 0)
+            if (String.Compare(rt[0].ToString(), "false", false) == 0 & pRetry < RETRY_MAX)
             {
                 //'エラー
                 Thread.Sleep(10);
-                checkNewHDM8000Exe(version);
+                res = checkNewHDM8000Exe(version, pRetry + 1);
             }
             else if (String.Compare(rt[1].ToString(), "null", false) != 0 & String.Compare(rt[1].ToString(), string.Empty, false) != 0)
             {
@@ -1268,7 +1265,7 @@ namespace HDM9000
             return res;
         }
 
-        public static string checkNewAndroidApp()
+        public static string checkNewAndroidApp(int pRetry = 0)
         {
 
             var result = "0.0.0";
@@ -1281,7 +1278,6 @@ namespace HDM9000
             //'####################################################################################
             lock (syncobj)
             {
-                syncobj = "checkNewAndroidApp";
                 JsonCom.Path = http_mod.DRAVIRIA_SERVER;
                 JsonCom.Target = "check_new_android.php";
                 ////セット
@@ -1295,11 +1291,11 @@ namespace HDM9000
                 rt = JsonCom["checkNewAndroidApp"].ReturnData;
             }
 
-            if (String.Compare(rt[0].ToString(), "false", false) == 0)
+            if (String.Compare(rt[0].ToString(), "false", false) == 0 & pRetry < RETRY_MAX)
             {
                 //'エラー
                 Thread.Sleep(10);
-                checkNewAndroidApp();
+                result = checkNewAndroidApp(pRetry + 1);
             }
             else if (String.Compare(rt[1].ToString(), "null", false) != 0 & String.Compare(rt[1].ToString(), string.Empty, false) != 0)
             {
@@ -1329,7 +1325,7 @@ namespace HDM9000
             return result;
         }
 
-        public static bool getNewAndroidFilePath(ref string pPath)
+        public static bool getNewAndroidFilePath(ref string pPath, int pRetry = 0)
         {
 
             var result = false;
@@ -1342,7 +1338,6 @@ namespace HDM9000
             //'####################################################################################
             lock (syncobj)
             {
-                syncobj = "getNewAndroidFilePath";
                 JsonCom.Path = http_mod.DRAVIRIA_SERVER;
                 JsonCom.Target = "get_new_android.php";
                 ////セット
@@ -1355,11 +1350,11 @@ namespace HDM9000
                 rt = JsonCom["getNewAndroidFilePath"].ReturnData;
             }
 
-            if (String.Compare(rt[0].ToString(), "false", false) == 0)
+            if (String.Compare(rt[0].ToString(), "false", false) == 0 & pRetry < RETRY_MAX)
             {
                 //'エラー
                 Thread.Sleep(10);
-                getNewAndroidFilePath(ref pPath);
+                result = getNewAndroidFilePath(ref pPath, pRetry + 1);
             }
             else if (String.Compare(rt[1].ToString(), "null", false) != 0 & String.Compare(rt[1].ToString(), string.Empty, false) != 0)
             {
@@ -1377,7 +1372,7 @@ namespace HDM9000
             return result;
         }
 
-        public static string checkNewAndroidFirmware()
+        public static string checkNewAndroidFirmware(int pRetry = 0)
         {
 
             var result = "0.0.0";
@@ -1390,7 +1385,6 @@ namespace HDM9000
             //'####################################################################################
             lock (syncobj)
             {
-                syncobj = "checkNewAndroidFirmware";
                 JsonCom.Path = http_mod.DRAVIRIA_SERVER;
                 JsonCom.Target = "check_new_firmware.php";
                 ////セット
@@ -1404,11 +1398,11 @@ namespace HDM9000
                 rt = JsonCom["checkNewAndroidFirmware"].ReturnData;
             }
 
-            if (String.Compare(rt[0].ToString(), "false", false) == 0)
+            if (String.Compare(rt[0].ToString(), "false", false) == 0 & pRetry < RETRY_MAX)
             {
                 //'エラー
                 Thread.Sleep(10);
-                checkNewAndroidApp();
+                result = checkNewAndroidFirmware(pRetry + 1);
             }
             else if (String.Compare(rt[1].ToString(), "null", false) != 0 & String.Compare(rt[1].ToString(), string.Empty, false) != 0)
             {
@@ -1437,7 +1431,7 @@ namespace HDM9000
             }
             return result;
         }
-        public static bool getNewAndroidFirmPath(ref string pPath)
+        public static bool getNewAndroidFirmPath(ref string pPath, int pRetry = 0)
         {
             var result = false;
             JsonMdl.ReturnData rt;
@@ -1449,7 +1443,6 @@ namespace HDM9000
             //'####################################################################################
             lock (syncobj)
             {
-                syncobj = "getNewAndroidFirmPath";
                 JsonCom.Path = http_mod.DRAVIRIA_SERVER;
                 JsonCom.Target = "get_new_firmware.php";
                 ////セット
@@ -1462,11 +1455,11 @@ namespace HDM9000
                 rt = JsonCom["getNewAndroidFirmPath"].ReturnData;
             }
 
-            if (String.Compare(rt[0].ToString(), "false", false) == 0)
+            if (String.Compare(rt[0].ToString(), "false", false) == 0 & pRetry < RETRY_MAX)
             {
                 //'エラー
                 Thread.Sleep(10);
-                getNewAndroidFilePath(ref pPath);
+                result = getNewAndroidFirmPath(ref pPath, pRetry + 1);
             }
             else if (String.Compare(rt[1].ToString(), "null", false) != 0 & String.Compare(rt[1].ToString(), string.Empty, false) != 0)
             {
@@ -1486,7 +1479,7 @@ namespace HDM9000
 
 
 
-        public static bool getNewDownloaderFilePath(ref string pPath)
+        public static bool getNewDownloaderFilePath(ref string pPath, int pRetry = 0)
         {
             var result = false;
             JsonMdl.ReturnData rt;
@@ -1498,7 +1491,6 @@ namespace HDM9000
             //'####################################################################################
             lock (syncobj)
             {
-                syncobj = "getNewDownloaderFilePath";
                 JsonCom.Path = http_mod.DRAVIRIA_SERVER;
                 JsonCom.Target = "get_new_download.php";
                 ////セット
@@ -1511,11 +1503,11 @@ namespace HDM9000
                 rt = JsonCom["getNewDownloaderFilePath"].ReturnData;
             }
 
-            if (String.Compare(rt[0].ToString(), "false", false) == 0)
+            if (String.Compare(rt[0].ToString(), "false", false) == 0 & pRetry < RETRY_MAX)
             {
                 //'エラー
                 Thread.Sleep(10);
-                getNewDownloaderFilePath(ref pPath);
+                result = getNewDownloaderFilePath(ref pPath, pRetry + 1);
             }
             else if (String.Compare(rt[1].ToString(), "null", false) != 0 & String.Compare(rt[1].ToString(), string.Empty, false) != 0)
             {
@@ -1547,7 +1539,7 @@ namespace HDM9000
         /// <summary>
         /// ユーザー登録
         /// </summary>
-        public static bool RegistUserInfo(ref UserInfo pUI, bool bMail = false)
+        public static bool RegistUserInfo(ref UserInfo pUI, bool bMail = false, int pRetry = 0)
         {
             var res = false;
             JsonMdl.ReturnData rt;
@@ -1556,7 +1548,6 @@ namespace HDM9000
             //'####################################################################################
             lock (syncobj)
             {
-                syncobj = "RegistUserInfo";
                 JsonCom.Path = http_mod.DRAVIRIA_SERVER;
                 JsonCom.Target = "regist_user_data.php";
 
@@ -1570,11 +1561,11 @@ namespace HDM9000
                 JsonCom.doPost("RegistUserInfo", JsonData);
                 rt = JsonCom["RegistUserInfo"].ReturnData;
             }
-            if (String.Compare(rt[0].ToString(), "false", false) == 0)
+            if (String.Compare(rt[0].ToString(), "false", false) == 0 & pRetry < RETRY_MAX)
             {
                 //'エラー
                 Thread.Sleep(10);
-                RegistUserInfo(ref pUI, bMail);
+                res = RegistUserInfo(ref pUI, bMail, pRetry + 1);
             }
             else if (String.Compare(rt[1].ToString(), "null", false) != 0 & String.Compare(rt[1].ToString(), string.Empty, false) != 0)
             {
@@ -1598,7 +1589,7 @@ namespace HDM9000
         /// <summary>
         /// OPTION登録
         /// </summary>
-        public static bool RegistEntryOption(string pSerial, AddOptForm.OptTypeEnum pOpt, bool bMail = false)
+        public static bool RegistEntryOption(string pSerial, AddOptForm.OptTypeEnum pOpt, bool bMail = false, int pRetry = 0)
         {
             var res = false;
             JsonMdl.ReturnData rt;
@@ -1607,7 +1598,6 @@ namespace HDM9000
             //'####################################################################################
             lock (syncobj)
             {
-                syncobj = "RegistEntryOption";
                 JsonCom.Path = http_mod.DRAVIRIA_SERVER;
                 JsonCom.Target = http_mod.H_ENTRYOPTION_URL;
 
@@ -1623,11 +1613,11 @@ namespace HDM9000
                 rt = JsonCom["RegistEntryOption"].ReturnData;
             }
 
-            if (String.Compare(rt[1].ToString(), "false", false) == 0)
+            if (String.Compare(rt[1].ToString(), "false", false) == 0 & pRetry < RETRY_MAX)
             {
                 //'エラー
                 Thread.Sleep(10);
-                RegistEntryOption(pSerial, pOpt, bMail);
+                res = RegistEntryOption(pSerial, pOpt, bMail, pRetry + 1);
             }
             else if (String.Compare(rt[2].ToString(), "null", false) != 0 & String.Compare(rt[2].ToString(), string.Empty, false) != 0)
             {

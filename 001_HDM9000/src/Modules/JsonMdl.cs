@@ -104,6 +104,10 @@ namespace HDM9000
 				}
 				set
 				{
+					if (!(value is Newtonsoft.Json.Linq.JArray))
+					{
+						return;
+					}
 					cJsonList.Clear();
 					object obj;
 					System.Collections.IEnumerator enumerator = default(System.Collections.IEnumerator);
@@ -475,7 +479,23 @@ namespace HDM9000
 			{
 				JsonMdl.HttpJsonCommunication.PostDelegate postDelegate =
 					(JsonMdl.HttpJsonCommunication.PostDelegate)ar.AsyncState;
-				PostFinishEventSender(postDelegate.EndInvoke(ar));
+				JsonMdl.HTTPJsonPacket hTTPJsonPacket;
+				try
+				{
+					hTTPJsonPacket = postDelegate.EndInvoke(ar);
+				}
+				catch (Exception ex)
+				{
+					ProjectData.SetProjectError(ex);
+					JsonMdl.HttpJsonCommunication.JsonErrorEventHandler jsonErrorEvent = JsonErrorEvent;
+					if (jsonErrorEvent != null)
+					{
+						jsonErrorEvent(ex.Message, "");
+					}
+					ProjectData.ClearProjectError();
+					return;
+				}
+				PostFinishEventSender(hTTPJsonPacket);
 			}
 
 			public System.Collections.Generic.Dictionary<string, JsonMdl.HTTPJsonPacket>
@@ -621,7 +641,7 @@ namespace HDM9000
 				}
 				WebResponse response = webRequest.GetResponse();
 				Stream responseStream = response.GetResponseStream();
-				StreamReader streamReader = new StreamReader(responseStream,
+				using StreamReader streamReader = new StreamReader(responseStream,
 					hTTPJsonPacket.Encoding);
 				hTTPJsonPacket.ResponceJsonString = streamReader.ReadToEnd();
 				try
@@ -654,25 +674,28 @@ namespace HDM9000
 					ProjectData.ClearProjectError();
 				}
 				streamReader.Close();
-				if (cPackageCollection.ContainsKey(pKeyName))
+				lock (cPackageCollection)
 				{
-					cPackageCollection.Remove(pKeyName);
-				}
-				cPackageCollection.Add(pKeyName, hTTPJsonPacket);
-				cPackageList.Clear();
-				try
-				{
-					enumerator = cPackageCollection.GetEnumerator();
-					while (enumerator.MoveNext())
+					if (cPackageCollection.ContainsKey(pKeyName))
 					{
-						System.Collections.Generic.KeyValuePair<string,
-							JsonMdl.HTTPJsonPacket> current = enumerator.Current;
-						cPackageList.Add(current.Value);
+						cPackageCollection.Remove(pKeyName);
 					}
-				}
-				finally
-				{
-					enumerator.Dispose();
+					cPackageCollection.Add(pKeyName, hTTPJsonPacket);
+					cPackageList.Clear();
+					try
+					{
+						enumerator = cPackageCollection.GetEnumerator();
+						while (enumerator.MoveNext())
+						{
+							System.Collections.Generic.KeyValuePair<string,
+								JsonMdl.HTTPJsonPacket> current = enumerator.Current;
+							cPackageList.Add(current.Value);
+						}
+					}
+					finally
+					{
+						enumerator.Dispose();
+					}
 				}
 				return hTTPJsonPacket;
 			}

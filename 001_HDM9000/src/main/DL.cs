@@ -392,6 +392,8 @@ namespace HDM9000
 						{
 							this.DLS.mMessage = "ダウンロード失敗 (3)";
 							this.DispProgressThread(this.DLS);
+							aborted = true;
+							break;
 						}
 						string savePath = ConfigModule.USB_TPBOX_DRIVE + "\\" + name;
 						DirectoryInfo directoryInfo = Directory.CreateDirectory(Path.GetDirectoryName(savePath));
@@ -684,10 +686,17 @@ namespace HDM9000
 
 		private void DispProgressThread(DLStatus pDLS)
 		{
-			this.Invoke(this.ThreadDispProgressDelegate, new object[]
+			try
 			{
-				pDLS
-			});
+				this.Invoke(this.ThreadDispProgressDelegate, new object[]
+				{
+					pDLS
+				});
+			}
+			catch (Exception ex) when (this.IsDisposed || !this.IsHandleCreated)
+			{
+				//ダウンロード中に画面が閉じられた
+			}
 		}
 
 		public void UploadTree(string dirname)
@@ -747,6 +756,7 @@ namespace HDM9000
 						else if (File.Exists(path))
 						{
 							byte[] uploadResponse = new byte[0];
+							this.iError = 0;
 							try
 							{
 								if (!http_mod.Req_LogUpload(Conversions.ToString(entries[i]), dirName, ref uploadResponse))
@@ -765,7 +775,10 @@ namespace HDM9000
 								try
 								{
 									string errorMessage = string.Empty;
-									CommonMdl.DeleteFile(path, errorMessage);
+									if (!CommonMdl.DeleteFile(path, errorMessage))
+									{
+										errorMessage = path + "を削除できませんでした";
+									}
 									if (Operators.CompareString(errorMessage, "", false) == 0)
 									{
 										this.DLS.mStrArray.Add(path + "を送信しました");
@@ -860,7 +873,7 @@ namespace HDM9000
 					}
 					else
 					{
-						if (!this.FirmUpdateMode)
+						if (this.FirmUpdateMode)
 						{
 							this.AndroidFirmwareDownloadFunc();
 						}
@@ -1056,6 +1069,10 @@ namespace HDM9000
 
 		private void downloadClient_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
 		{
+			if (e.TotalBytesToReceive < 0)
+			{
+				return;
+			}
             if (this.pbDL.Maximum != e.TotalBytesToReceive)
 			{
 				checked

@@ -105,10 +105,21 @@ public partial class MainForm : Form
         saveFileDialog.CheckPathExists = true;
         if (saveFileDialog.ShowDialog() == DialogResult.OK)
         {
-            MyProject.Computer.Network.DownloadFile(http_mod.HDM9000_MANUAL_PDF,
-                saveFileDialog.FileName, "", "", true, 60000, true, UICancelOption.DoNothing);
+            try
+            {
+                MyProject.Computer.Network.DownloadFile(http_mod.HDM9000_MANUAL_PDF,
+                    saveFileDialog.FileName, "", "", true, 60000, true, UICancelOption.DoNothing);
+            }
+            catch (Exception ex)
+            {
+                Interaction.MsgBox("マニュアルをダウンロードできませんでした。\r\n" + ex.Message, MsgBoxStyle.Exclamation);
+                return;
+            }
 
-            var process = Process.Start(saveFileDialog.FileName);
+            if (File.Exists(saveFileDialog.FileName))
+            {
+                var process = Process.Start(saveFileDialog.FileName);
+            }
         }
     }
 

@@ -87,6 +87,8 @@ namespace HDM9000
             {
                 return false;
             }
+            if (ip1 > 255 | ip2 > 255 | ip3 > 255 | ip4 > 255)
+                return false;
 
             ip = ip1 << 24 | ip2 << 16 | ip3 << 8 | ip4;
             return true;
@@ -137,13 +139,14 @@ namespace HDM9000
                 fs.Close();
                 fs.Dispose();
 
-                WifiSetting = bytes2wifisetting(data);
                 csum_calc = DJBHash(csum_calc, ref data);
                 if (csum_calc != checksum)
                     return 0;
+                WifiSetting = bytes2wifisetting(data);
             }
             catch (Exception ex)
             {
+                fs?.Close();
                 return 0;
             }
 
@@ -563,6 +566,8 @@ namespace HDM9000
                 }
                 catch (Exception ex)
                 {
+                    Microsoft.VisualBasic.Interaction.MsgBox("Wi-Fi設定を保存できませんでした。\r\n" + ex.Message, Microsoft.VisualBasic.MsgBoxStyle.Exclamation);
+                    return;
                 }
                 finally
                 {
