@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using HDM9000.My;
@@ -106,6 +108,29 @@ namespace HDM9000.Tests
                 {
                     Child.KillAll(dir);
                 }
+            }
+        }
+
+        // J1's questions when the server first answers "false": asked again, and the second answer counts.
+        [Fact]
+        public void AFalseAnswerIsAskedAgainAndItsAnswerCounts()
+        {
+            var failed = new HashSet<string>();
+            using (var server = new StubServer("--exe", Path.Combine(Paths.Bin, "HDM9000.exe"), "--exe-version", "1.1.1"))
+            using (new Tamper(server, (path, body) => { lock (failed) return failed.Add(path) ? Encoding.UTF8.GetBytes("[\"false\", null, \"\"]") : null; }).Use())
+            {
+                http_mod.DRAVIRIA_SERVER = CommonMdl.HonRoot + "hdm9000/";
+                CommonMdl.NetStatus = 0;
+                CommonMdl.HDM9000Info = new HDM9000_INFO { Serial = "9000123", Pass = "7K4M2Q9X" };
+                object registered = null;
+                var newer = false;
+                new Ui().Run(() =>
+                {
+                    registered = http_mod.checkMachineRegist();
+                    newer = http_mod.checkNewHDM9000Exe(new Version(1, 1, 0, 0));
+                });
+                Assert.Equal(true, registered);
+                Assert.True(newer);
             }
         }
 

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using Xunit;
 
 namespace HDM9000.Tests
@@ -15,7 +16,8 @@ namespace HDM9000.Tests
 
         // Opens DLForm as btn_START_Click (firm false) or btn_FirmUPDATE_Click (firm true) does, with what appInitialize
         // and getSerial set before; waits for 閉じる, then returns the list's lines and, last, the progress bar as "value/maximum".
-        private static List<string> RunUpdate(string drive, string serial, string pass, bool firm = false)
+        // With close, the window is closed as soon as it shows, as a user may do while the update runs.
+        private static List<string> RunUpdate(string drive, string serial, string pass, bool firm = false, bool close = false)
         {
             ConfigModule.USB_TPBOX_DRIVE = drive;
             CommonMdl.HDM9000Info = new HDM9000_INFO { Serial = serial, Pass = pass };
@@ -26,7 +28,9 @@ namespace HDM9000.Tests
             var ui = new Ui();
             ui.OnForm = form =>
             {
-                if (form is DLForm dl && dl.btnOK.Enabled && list.Count == 0)
+                if (form is DLForm shown && close)
+                    shown.Close();
+                else if (form is DLForm dl && dl.btnOK.Enabled && list.Count == 0)
                 {
                     list.AddRange(dl.ListMessage.Items.Cast<object>().Select(o => o.ToString()));
                     list.Add(dl.pbDL.Value + "/" + dl.pbDL.Maximum);
@@ -99,6 +103,22 @@ namespace HDM9000.Tests
                 var drive = Paths.CopyDevice();
                 Assert.Equal("Update failed", Outcome(RunUpdate(drive, Serial, Pass)));
                 Assert.False(File.Exists(Path.Combine(drive, "version.txt")));
+            }
+        }
+
+        // A window closed while the update server is slow to answer: the update goes on and brings the files onto the drive.
+        [Fact]
+        public void ClosingTheWindowDuringTheUpdateLetsItFinish()
+        {
+            using (var server = new StubServer())
+            using (new Tamper(server, (path, body) => { if (path.EndsWith("update.php")) Thread.Sleep(2000); return null; }).Use())
+            {
+                var drive = Paths.CopyDevice();
+                RunUpdate(drive, Serial, Pass, close: true);
+                var end = DateTime.Now.AddSeconds(30);
+                while (!File.Exists(Path.Combine(drive, "ver.dat")) && DateTime.Now < end)
+                    Thread.Sleep(200);
+                Assert.Equal(File.ReadAllBytes(Path.Combine(server.Work, "files", "update", "version.txt")), File.ReadAllBytes(Path.Combine(drive, "version.txt")));
             }
         }
 
