@@ -1146,7 +1146,7 @@ namespace HDM9000
             {
                 //'エラー
                 Thread.Sleep(10);
-                res = checkNewHDM9000Exe(version, pRetry + 1);
+                res = checkNewHDM8000Exe(version, pRetry + 1);
             }
             else if (String.Compare(rt[1].ToString(), "null", false) != 0 & String.Compare(rt[1].ToString(), string.Empty, false) != 0)
             {
