@@ -116,6 +116,7 @@ namespace HDM9000.Tests
         private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
         private readonly StubServer server;
         private readonly Func<string, string, byte[]> answer;
+        private readonly List<TcpClient> clients = new List<TcpClient>();
         public string Proxy => "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
         private static readonly Encoding Raw = Encoding.GetEncoding(28591);
 
@@ -138,41 +139,51 @@ namespace HDM9000.Tests
             return this;
         }
 
+        // Serves the requests of one connection until the client closes it, or Dispose does.
         private void Serve(TcpClient client)
         {
+            lock (clients) clients.Add(client);
             using (client)
-            {
-                var stream = client.GetStream();
-                var head = new StringBuilder();
-                while (!head.ToString().EndsWith("\r\n\r\n")) head.Append((char)stream.ReadByte());
-                var lines = head.ToString().Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries).ToList();
-                var length = lines.Where(l => l.StartsWith("Content-Length:", StringComparison.OrdinalIgnoreCase)).Select(l => int.Parse(l.Substring(15))).FirstOrDefault();
-                if (lines.RemoveAll(l => l.StartsWith("Expect:", StringComparison.OrdinalIgnoreCase)) > 0)
-                    stream.Write(Raw.GetBytes("HTTP/1.1 100 Continue\r\n\r\n"), 0, 25);
-                var body = new byte[length];
-                for (var read = 0; read < length; ) read += stream.Read(body, read, length - read);
-                var own = answer(new Uri(lines[0].Split(' ')[1]).AbsolutePath, Encoding.UTF8.GetString(body));
-                byte[] reply;
-                if (own != null)
-                    reply = Raw.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: text/html\r\nContent-Length: " + own.Length + "\r\n\r\n").Concat(own).ToArray();
-                else
-                    using (var up = new TcpClient("127.0.0.1", server.Port))
-                    using (var copy = new MemoryStream())
-                    {
-                        lines.RemoveAll(l => l.StartsWith("Connection:", StringComparison.OrdinalIgnoreCase));
-                        var request = Raw.GetBytes(string.Join("\r\n", lines) + "\r\nConnection: close\r\n\r\n").Concat(body).ToArray();
-                        up.GetStream().Write(request, 0, request.Length);
-                        up.GetStream().CopyTo(copy);
-                        reply = copy.ToArray();
-                    }
-                // One request a connection: the client is told so after the status line.
-                var status = Array.IndexOf(reply, (byte)'\n') + 1;
-                reply = reply.Take(status).Concat(Raw.GetBytes("Connection: close\r\n")).Concat(reply.Skip(status)).ToArray();
-                stream.Write(reply, 0, reply.Length);
-            }
+                try { while (ServeOne(client.GetStream())) { } }
+                catch (Exception e) when (e is IOException || e is ObjectDisposedException) { }
         }
 
-        public void Dispose() => listener.Stop();
+        private bool ServeOne(NetworkStream stream)
+        {
+            var head = new StringBuilder();
+            for (var b = 0; !head.ToString().EndsWith("\r\n\r\n"); head.Append((char)b))
+                if ((b = stream.ReadByte()) < 0) return false;
+            var lines = head.ToString().Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            var length = lines.Where(l => l.StartsWith("Content-Length:", StringComparison.OrdinalIgnoreCase)).Select(l => int.Parse(l.Substring(15))).FirstOrDefault();
+            if (lines.RemoveAll(l => l.StartsWith("Expect:", StringComparison.OrdinalIgnoreCase)) > 0)
+                stream.Write(Raw.GetBytes("HTTP/1.1 100 Continue\r\n\r\n"), 0, 25);
+            var body = new byte[length];
+            for (int read = 0, n; read < length; read += n)
+                if ((n = stream.Read(body, read, length - read)) == 0) return false;
+            var own = answer(new Uri(lines[0].Split(' ')[1]).AbsolutePath, Encoding.UTF8.GetString(body));
+            byte[] reply;
+            if (own != null)
+                reply = Raw.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: text/html\r\nContent-Length: " + own.Length + "\r\n\r\n").Concat(own).ToArray();
+            else
+                using (var up = new TcpClient("127.0.0.1", server.Port))
+                using (var copy = new MemoryStream())
+                {
+                    // One request for each connection to the stand-in, whose answers always carry their length.
+                    lines.RemoveAll(l => l.StartsWith("Connection:", StringComparison.OrdinalIgnoreCase));
+                    var request = Raw.GetBytes(string.Join("\r\n", lines) + "\r\nConnection: close\r\n\r\n").Concat(body).ToArray();
+                    up.GetStream().Write(request, 0, request.Length);
+                    up.GetStream().CopyTo(copy);
+                    reply = copy.ToArray();
+                }
+            stream.Write(reply, 0, reply.Length);
+            return true;
+        }
+
+        public void Dispose()
+        {
+            listener.Stop();
+            lock (clients) clients.ForEach(c => c.Close());
+        }
     }
 
     // Runs program code on its own UI thread. While it runs, every message box is recorded (its text) and answered
