@@ -1,5 +1,5 @@
 // Stand-in for Microsoft's VB runtime (Microsoft.VisualBasic.dll), written from the callers in
-// 001_HDM9000 and 002_MyProject: what My.Application, My.User and the MyApplication start class use.
+// HDM9000 and HDM9000Downloader: what My.Application, My.User and the MyApplication start class use.
 using System;
 using System.IO;
 using System.Reflection;

@@ -1,5 +1,5 @@
 // Stand-in for Microsoft's VB runtime (Microsoft.VisualBasic.dll), written from the callers in
-// 001_HDM9000 and 002_MyProject: My.Computer.Network's DownloadFile and UploadFile, through
+// HDM9000 and HDM9000Downloader: My.Computer.Network's DownloadFile and UploadFile, through
 // WebClient and the system proxy.
 using System;
 using System.IO;

@@ -1,5 +1,5 @@
 // Stand-in for Microsoft's VB runtime (Microsoft.VisualBasic.dll), written from the callers in
-// 001_HDM9000 and 002_MyProject: late binding by reflection on public members, names in any case.
+// HDM9000 and HDM9000Downloader: late binding by reflection on public members, names in any case.
 // Targets met there: Json.NET tokens (SelectToken, Count, ToString, Value, indexers) and controls
 // (Name, Checked, Refresh).
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for Microsoft's VB runtime (Microsoft.VisualBasic.dll), written from the callers in
-// 001_HDM9000 and 002_MyProject: only the members they reference, doing what VB does for the
+// HDM9000 and HDM9000Downloader: only the members they reference, doing what VB does for the
 // values they pass.
 using System;
 using System.Globalization;
