@@ -88,7 +88,7 @@ def update_files():
 
 
 def file_record(name, path):
-    """284 bytes as DL.cs reads them: name 248, size 4 (big-endian),
+    """284 bytes as DLForm.cs reads them: name 248, size 4 (big-endian),
     time stamp 15 (yyyyMMddHHmmss + NUL), encrypted flag 1, MD5 16."""
     data = open(path, "rb").read()
     stamp = time.strftime("%Y%m%d%H%M%S", time.gmtime(os.path.getmtime(path))).encode()

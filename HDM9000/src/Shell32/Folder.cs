@@ -21,10 +21,7 @@ namespace Shell32
         [DispId(0x60020008)]
         void CopyHere([In, MarshalAs(UnmanagedType.Struct)] object vItem, [Optional, In, MarshalAs(UnmanagedType.Struct)] object vOptions);
     }
-}
 
-namespace Shell32
-{
     [ComImport, TypeIdentifier, Guid("744129E0-CBE5-11CE-8350-444553540000")]
     public interface FolderItems
     {
