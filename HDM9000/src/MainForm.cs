@@ -188,7 +188,7 @@ public partial class MainForm : Form
     {
         switch (m.Msg)
         {
-            case 537:
+            case usb_drive.WM_DEVICECHANGE:
             {
                 var thread = new Thread(usb_drive.thread_GetWMI);
                 thread.Start();

@@ -119,7 +119,7 @@ namespace HDM9000
         {
             System.IO.Stream fs = null;
             System.IO.BinaryReader reader = default;
-            byte[] data = new byte[280];
+            byte[] data = new byte[_WIFISETTING_LEN];
             uint checksum;
             uint csum_calc;
 
@@ -321,7 +321,7 @@ namespace HDM9000
         {
             switch (iType)
             {
-                case 0:
+                case (int)_SecurityType._SECTYPE_OPEN:
                     {
                         optSecurityNone.Checked = true;
                         txtPassword.Enabled = false;
@@ -329,7 +329,7 @@ namespace HDM9000
                         break;
                     }
 
-                case 1:
+                case (int)_SecurityType._SECTYPE_WPA:
                     {
                         optSecurityWPA.Checked = true;
                         txtPassword.Enabled = true;
@@ -337,8 +337,8 @@ namespace HDM9000
                         break;
                     }
 
-                case 2:
-                case 3:
+                case (int)_SecurityType._SECTYPE_WPA2:
+                case (int)_SecurityType._SECTYPE_WPA_WPA2:
                     {
                         optSecurityWPA2.Checked = true;
                         txtPassword.Enabled = true;
@@ -352,14 +352,14 @@ namespace HDM9000
         {
             switch (iMode)
             {
-                case 0:
+                case (int)_IPMode._IPMODE_DHCP:
                     {
                         optDHCP.Checked = true;
                         txtIPAddress.Enabled = false;
                         break;
                     }
 
-                case 1:
+                case (int)_IPMode._IPMODE_STATIC:
                     {
                         optManual.Checked = true;
                         txtIPAddress.Enabled = true;
@@ -588,7 +588,7 @@ namespace HDM9000
 
         public byte[] wifiSetting2Bytes(_WifiSettings ws)
         {
-            var retbuff = new byte[280];
+            var retbuff = new byte[_WIFISETTING_LEN];
             try
             {
                 for (int i = 0; i <= 63; i++)
