@@ -749,7 +749,7 @@ public partial class MainForm : System.Windows.Forms.Form
         [MethodImpl(MethodImplOptions.Synchronized)]
         set
         {
-            EventHandler eventHandler = brnWiFi_Click;
+            EventHandler eventHandler = btnWiFi_Click;
             if (_btnWiFi != null)
             {
                 _btnWiFi.Click -= eventHandler;

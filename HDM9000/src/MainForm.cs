@@ -166,7 +166,7 @@ public partial class MainForm : Form
         dlForm.Dispose();
     }
 
-    private void brnWiFi_Click(object sender, EventArgs e)
+    private void btnWiFi_Click(object sender, EventArgs e)
     {
         var wifiConfig = new WifiConfig();
         wifiConfig.ShowDialog();
@@ -233,24 +233,24 @@ public partial class MainForm : Form
 
     private void SetFormColor()
     {
-        Button[] array =
+        Button[] buttons =
         {
             btn_START, btn_CHANGEUSER, btn_FirmUPDATE, btn_OK, btnExtend, btnManual, btnOptAIM, btnOptDPF, btnOptEU,
             btnWiFi
         };
-        Label[] array2 =
+        Label[] labels =
         {
             lblBuyPlace, lblCompany, lblLimit, lblOptAIM, lblOptDPF, lblOptEU, lblPass, lblPhone, lblSerial,
             lblWarantee
         };
-        Button[] array3 = array;
+        Button[] array3 = buttons;
         foreach (var button in array3)
         {
             button.BackColor = Color.FromArgb(224, 224, 224);
             button.ForeColor = Color.FromArgb(0, 0, 0);
         }
 
-        Label[] array4 = array2;
+        Label[] array4 = labels;
         foreach (var label in array4)
         {
             label.BackColor = Color.FromArgb(255, 210, 4);
@@ -444,23 +444,23 @@ public partial class MainForm : Form
             if (!File.Exists(path))
             {
                 var requestUriString = "https://downloads.example/hdm_bin/ICSharpCode.SharpZipLib.dll";
-                var obj = (HttpWebRequest)WebRequest.Create(requestUriString);
-                var obj2 = (HttpWebResponse)obj.GetResponse();
-                var responseStream = obj2.GetResponseStream();
-                var memberStream = new FileStream(path, FileMode.Create, FileAccess.Write);
-                var array = new byte[1024];
+                var request = (HttpWebRequest)WebRequest.Create(requestUriString);
+                var response = (HttpWebResponse)request.GetResponse();
+                var responseStream = response.GetResponseStream();
+                var fileStream = new FileStream(path, FileMode.Create, FileAccess.Write);
+                var buffer = new byte[1024];
                 while (true)
                 {
-                    var count = responseStream.Read(array, 0, array.Length);
+                    var count = responseStream.Read(buffer, 0, buffer.Length);
                     if (count == 0)
                     {
                         break;
                     }
 
-                    memberStream.Write(array, 0, count);
+                    fileStream.Write(buffer, 0, count);
                 }
 
-                memberStream.Close();
+                fileStream.Close();
                 responseStream.Close();
             }
         }

@@ -67,11 +67,11 @@ namespace HDM9000
 
         private bool ConvertIpAddress(ref uint ip)
         {
-            var cmd = txtIPAddress.Text.Trim();
-            if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(cmd, "", false) == 0)
+            var ipText = txtIPAddress.Text.Trim();
+            if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(ipText, "", false) == 0)
                 return false;
 
-            var ipAddr = cmd.Split('.');
+            var ipAddr = ipText.Split('.');
             if (ipAddr.Length < 4)
                 return false;
 
@@ -598,20 +598,20 @@ namespace HDM9000
                     retbuff[0 + 128 + 8 + i] = ws.cli.essid[i];
                     retbuff[0 + 192 + 8 + i] = ws.cli.pass[i];
                 }
-                var @int = BitConverter.GetBytes(((int)ws.mode));
-                var buint = BitConverter.GetBytes(((int)ws.ap.security_type));
-                var cuint = BitConverter.GetBytes(((int)ws.cli.security_type));
-                var dint = BitConverter.GetBytes(((int)ws.cli.ip_mode));
-                var euint = BitConverter.GetBytes((ws.cli.static_ip));
-                var fuint = BitConverter.GetBytes((ws.cli.netmask));
+                var modeBytes = BitConverter.GetBytes(((int)ws.mode));
+                var apSecurityBytes = BitConverter.GetBytes(((int)ws.ap.security_type));
+                var cliSecurityBytes = BitConverter.GetBytes(((int)ws.cli.security_type));
+                var ipModeBytes = BitConverter.GetBytes(((int)ws.cli.ip_mode));
+                var staticIpBytes = BitConverter.GetBytes((ws.cli.static_ip));
+                var netmaskBytes = BitConverter.GetBytes((ws.cli.netmask));
                 for (int i = 0; i <= 3; i++)
                 {
-                    retbuff[0 + i] = @int[i];
-                    retbuff[0 + 128 + 4 + i] = buint[i];
-                    retbuff[0 + 256 + 8 + i] = cuint[i];
-                    retbuff[0 + 256 + 12 + i] = dint[i];
-                    retbuff[0 + 256 + 16 + i] = euint[i];
-                    retbuff[0 + 256 + 20 + i] = fuint[i];
+                    retbuff[0 + i] = modeBytes[i];
+                    retbuff[0 + 128 + 4 + i] = apSecurityBytes[i];
+                    retbuff[0 + 256 + 8 + i] = cliSecurityBytes[i];
+                    retbuff[0 + 256 + 12 + i] = ipModeBytes[i];
+                    retbuff[0 + 256 + 16 + i] = staticIpBytes[i];
+                    retbuff[0 + 256 + 20 + i] = netmaskBytes[i];
                 }
             }
             catch (Exception ex)

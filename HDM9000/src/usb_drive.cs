@@ -29,14 +29,14 @@ namespace HDM9000 {
                 using var searcher = new ManagementObjectSearcher();
                 searcher.Query.QueryString = " SELECT * FROM Win32_PnPEntity " + " WHERE " + " (Name Like '%HDM9000%' " + "  OR  " + "   Name Like '%HDM-9000%') " + "  AND  " + "  ConfigManagerErrorCode = 0 ";
                 using var info = searcher.Get();
-                foreach (ManagementObject word in info) {
+                foreach (ManagementObject device in info) {
                     string usbWorkString = "";
                     DateTime dateTimeWork = default;
-                    usbWorkString = Conversions.ToString(Operators.ConcatenateObject(usbWorkString, Operators.ConcatenateObject(Operators.ConcatenateObject("Caption：", word["Caption"]), "\r\n")));
-                    usbWorkString = Conversions.ToString(Operators.ConcatenateObject(usbWorkString, Operators.ConcatenateObject(Operators.ConcatenateObject("ClassGuid：", word["ClassGuid"]), "\r\n")));
+                    usbWorkString = Conversions.ToString(Operators.ConcatenateObject(usbWorkString, Operators.ConcatenateObject(Operators.ConcatenateObject("Caption：", device["Caption"]), "\r\n")));
+                    usbWorkString = Conversions.ToString(Operators.ConcatenateObject(usbWorkString, Operators.ConcatenateObject(Operators.ConcatenateObject("ClassGuid：", device["ClassGuid"]), "\r\n")));
                     usbWorkString = usbWorkString + "CompatibleID：";
-                    if (word["CompatibleID"] != null) {
-                        var compatibleIDArray = (string[])word["CompatibleID"];
+                    if (device["CompatibleID"] != null) {
+                        var compatibleIDArray = (string[])device["CompatibleID"];
                         int loopTo = (int)Math.Round(unchecked((double)compatibleIDArray.Length - 1d));
                         for (int idx = 0; idx <= loopTo; idx++) {
                             usbWorkString += compatibleIDArray[idx];
@@ -47,7 +47,7 @@ namespace HDM9000 {
                     }
 
                     usbWorkString += "\r\n";
-                    object configManagerErrorCode = word["ConfigManagerErrorCode"];
+                    object configManagerErrorCode = device["ConfigManagerErrorCode"];
                     if (Operators.ConditionalCompareObjectEqual(configManagerErrorCode, 0, TextCompare: false)) {
                         usbWorkString += "ConfigManagerErrorCode：[0] このデバイスは正常に動作しています。";
                     } else if (Operators.ConditionalCompareObjectEqual(configManagerErrorCode, 1, TextCompare: false)) {
@@ -117,27 +117,27 @@ namespace HDM9000 {
                     }
 
                     usbWorkString += "\r\n";
-                    if (Conversions.ToBoolean(word["ConfigManagerUserConfig"])) {
+                    if (Conversions.ToBoolean(device["ConfigManagerUserConfig"])) {
                         usbWorkString += "ConfigManagerUserConfig：[TRUE] デバイスがユーザー定義の構成を使用しています。";
                     } else {
                         usbWorkString += "ConfigManagerUserConfig：[FALSE] デバイスがユーザー定義の構成を使用していません。";
                     }
 
                     usbWorkString += "\r\n";
-                    usbWorkString = Conversions.ToString(Operators.ConcatenateObject(usbWorkString, Operators.ConcatenateObject(Operators.ConcatenateObject("CreationClassName：", word["CreationClassName"]), "\r\n")));
-                    usbWorkString = Conversions.ToString(Operators.ConcatenateObject(usbWorkString, Operators.ConcatenateObject(Operators.ConcatenateObject("Description：", word["Description"]), "\r\n")));
-                    usbWorkString = Conversions.ToString(Operators.ConcatenateObject(usbWorkString, Operators.ConcatenateObject(Operators.ConcatenateObject("DeviceID：", word["DeviceID"]), "\r\n")));
-                    if (Conversions.ToBoolean(word["ErrorCleared"])) {
+                    usbWorkString = Conversions.ToString(Operators.ConcatenateObject(usbWorkString, Operators.ConcatenateObject(Operators.ConcatenateObject("CreationClassName：", device["CreationClassName"]), "\r\n")));
+                    usbWorkString = Conversions.ToString(Operators.ConcatenateObject(usbWorkString, Operators.ConcatenateObject(Operators.ConcatenateObject("Description：", device["Description"]), "\r\n")));
+                    usbWorkString = Conversions.ToString(Operators.ConcatenateObject(usbWorkString, Operators.ConcatenateObject(Operators.ConcatenateObject("DeviceID：", device["DeviceID"]), "\r\n")));
+                    if (Conversions.ToBoolean(device["ErrorCleared"])) {
                         usbWorkString += "ErrorCleared：[TRUE] LastErrorCode プロパティで報告されたエラーが現在解決されています。";
                     } else {
                         usbWorkString += "ErrorCleared：[FALSE] LastErrorCode プロパティで報告されたエラーが現在解決されていません。";
                     }
 
                     usbWorkString += "\r\n";
-                    usbWorkString = Conversions.ToString(Operators.ConcatenateObject(usbWorkString, Operators.ConcatenateObject(Operators.ConcatenateObject("ErrorDescription：", word["ErrorDescription"]), "\r\n")));
+                    usbWorkString = Conversions.ToString(Operators.ConcatenateObject(usbWorkString, Operators.ConcatenateObject(Operators.ConcatenateObject("ErrorDescription：", device["ErrorDescription"]), "\r\n")));
                     usbWorkString += "HardwareID：";
-                    if (word["HardwareID"] != null) {
-                        var hardwareIDArray = (string[])word["HardwareID"];
+                    if (device["HardwareID"] != null) {
+                        var hardwareIDArray = (string[])device["HardwareID"];
                         int loopTo1 = (int)Math.Round(unchecked((double)hardwareIDArray.Length - 1d));
                         for (int idx = 0; idx <= loopTo1; idx++) {
                             usbWorkString += hardwareIDArray[idx];
@@ -148,19 +148,19 @@ namespace HDM9000 {
                     }
 
                     usbWorkString += "\r\n";
-                    if (word["InstallDate"] == null) {
+                    if (device["InstallDate"] == null) {
                         usbWorkString += "InstallDate：";
                     } else {
-                        dateTimeWork = ManagementDateTimeConverter.ToDateTime(Conversions.ToString(word["InstallDate"]));
+                        dateTimeWork = ManagementDateTimeConverter.ToDateTime(Conversions.ToString(device["InstallDate"]));
                         usbWorkString += "InstallDate：" + string.Format("{0:0000}/{1:00}/{2:00} {3:00}:{4:00}:{5:00}", dateTimeWork.Year, dateTimeWork.Month, dateTimeWork.Day, dateTimeWork.Hour, dateTimeWork.Minute, dateTimeWork.Second);
                     }
 
                     usbWorkString += "\r\n";
-                    usbWorkString += "LastErrorCode：" + Conversions.ToString(word["LastErrorCode"]) + "\r\n";
-                    usbWorkString = Conversions.ToString(Operators.ConcatenateObject(usbWorkString, Operators.ConcatenateObject(Operators.ConcatenateObject("Manufacturer：", word["Manufacturer"]), "\r\n")));
-                    usbWorkString = Conversions.ToString(Operators.ConcatenateObject(usbWorkString, Operators.ConcatenateObject(Operators.ConcatenateObject("Name：", word["Name"]), "\r\n")));
-                    usbWorkString = Conversions.ToString(Operators.ConcatenateObject(usbWorkString, Operators.ConcatenateObject(Operators.ConcatenateObject("PNPDeviceID：", word["PNPDeviceID"]), "\r\n")));
-                    object powerManagementCapabilities = ((ushort[])word["PowerManagementCapabilities"])?.FirstOrDefault();
+                    usbWorkString += "LastErrorCode：" + Conversions.ToString(device["LastErrorCode"]) + "\r\n";
+                    usbWorkString = Conversions.ToString(Operators.ConcatenateObject(usbWorkString, Operators.ConcatenateObject(Operators.ConcatenateObject("Manufacturer：", device["Manufacturer"]), "\r\n")));
+                    usbWorkString = Conversions.ToString(Operators.ConcatenateObject(usbWorkString, Operators.ConcatenateObject(Operators.ConcatenateObject("Name：", device["Name"]), "\r\n")));
+                    usbWorkString = Conversions.ToString(Operators.ConcatenateObject(usbWorkString, Operators.ConcatenateObject(Operators.ConcatenateObject("PNPDeviceID：", device["PNPDeviceID"]), "\r\n")));
+                    object powerManagementCapabilities = ((ushort[])device["PowerManagementCapabilities"])?.FirstOrDefault();
                     if (Operators.ConditionalCompareObjectEqual(powerManagementCapabilities, 0, TextCompare: false)) {
                         usbWorkString += "PowerManagementCapabilities：[0] 不明";
                     } else if (Operators.ConditionalCompareObjectEqual(powerManagementCapabilities, 1, TextCompare: false)) {
@@ -182,16 +182,16 @@ namespace HDM9000 {
                     }
 
                     usbWorkString += "\r\n";
-                    if (Conversions.ToBoolean(word["PowerManagementSupported"])) {
+                    if (Conversions.ToBoolean(device["PowerManagementSupported"])) {
                         usbWorkString += "PowerManagementSupported：[TRUE] デバイスの電源管理が可能。";
                     } else {
                         usbWorkString += "PowerManagementSupported：[FALSE] デバイスの電源管理がサポートされていません。";
                     }
 
                     usbWorkString += "\r\n";
-                    usbWorkString = Conversions.ToString(Operators.ConcatenateObject(usbWorkString, Operators.ConcatenateObject(Operators.ConcatenateObject("Service：", word["Service"]), "\r\n")));
-                    usbWorkString = Conversions.ToString(Operators.ConcatenateObject(usbWorkString, Operators.ConcatenateObject(Operators.ConcatenateObject("Status：", word["Status"]), "\r\n")));
-                    object statusinfo = word["StatusInfo"];
+                    usbWorkString = Conversions.ToString(Operators.ConcatenateObject(usbWorkString, Operators.ConcatenateObject(Operators.ConcatenateObject("Service：", device["Service"]), "\r\n")));
+                    usbWorkString = Conversions.ToString(Operators.ConcatenateObject(usbWorkString, Operators.ConcatenateObject(Operators.ConcatenateObject("Status：", device["Status"]), "\r\n")));
+                    object statusinfo = device["StatusInfo"];
                     if (Operators.ConditionalCompareObjectEqual(statusinfo, 1, TextCompare: false)) {
                         usbWorkString += "StatusInfo：[1]その他の状態";
                     } else if (Operators.ConditionalCompareObjectEqual(statusinfo, 2, TextCompare: false)) {
@@ -207,8 +207,8 @@ namespace HDM9000 {
                     }
 
                     usbWorkString += "\r\n";
-                    usbWorkString = Conversions.ToString(Operators.ConcatenateObject(usbWorkString, Operators.ConcatenateObject(Operators.ConcatenateObject("SystemCreationClassName：", word["SystemCreationClassName"]), "\r\n")));
-                    usbWorkString = Conversions.ToString(Operators.ConcatenateObject(usbWorkString, Operators.ConcatenateObject(Operators.ConcatenateObject("SystemName：", word["SystemName"]), "\r\n")));
+                    usbWorkString = Conversions.ToString(Operators.ConcatenateObject(usbWorkString, Operators.ConcatenateObject(Operators.ConcatenateObject("SystemCreationClassName：", device["SystemCreationClassName"]), "\r\n")));
+                    usbWorkString = Conversions.ToString(Operators.ConcatenateObject(usbWorkString, Operators.ConcatenateObject(Operators.ConcatenateObject("SystemName：", device["SystemName"]), "\r\n")));
                     usbWorkString += "\r\n";
                     wmiReturnString = Conversions.ToString(getWMIDriveInfo());
                     break;
@@ -231,10 +231,10 @@ namespace HDM9000 {
                 searcher.Query.QueryString = "Select * From Win32_LogicalDisk ";
                 using var info = searcher.Get();
                 string usbInfo = "";
-                foreach (ManagementObject word in info) {
-                    usbInfo = Conversions.ToString(Operators.ConcatenateObject(usbInfo, Operators.ConcatenateObject(Operators.ConcatenateObject(word["Name"], word["VolumeName"]), "\r\n")));
-                    if (Operators.ConditionalCompareObjectEqual(word["VolumeName"], USB_HARDWARE_NAME_1, TextCompare: false) || Operators.ConditionalCompareObjectEqual(word["VolumeName"], USB_HARDWARE_NAME_2, TextCompare: false)) {
-                        ret = RuntimeHelpers.GetObjectValue(word["Name"]);
+                foreach (ManagementObject disk in info) {
+                    usbInfo = Conversions.ToString(Operators.ConcatenateObject(usbInfo, Operators.ConcatenateObject(Operators.ConcatenateObject(disk["Name"], disk["VolumeName"]), "\r\n")));
+                    if (Operators.ConditionalCompareObjectEqual(disk["VolumeName"], USB_HARDWARE_NAME_1, TextCompare: false) || Operators.ConditionalCompareObjectEqual(disk["VolumeName"], USB_HARDWARE_NAME_2, TextCompare: false)) {
+                        ret = RuntimeHelpers.GetObjectValue(disk["Name"]);
                         break;
                     }
                 }
@@ -254,15 +254,15 @@ namespace HDM9000 {
             }
 
             string filepath = ConfigModule.USB_TPBOX_DRIVE + WIFI_SETTINGS_DAT;
-            string FileName = Path.GetDirectoryName(filepath);
+            string dir = Path.GetDirectoryName(filepath);
             Stream fs = null;
             BinaryWriter writer = null;
 
 
             WifiConfig cfg = null;
             try {
-                if (!Directory.Exists(FileName)) {
-                    Directory.CreateDirectory(FileName);
+                if (!Directory.Exists(dir)) {
+                    Directory.CreateDirectory(dir);
                 }
 
                 cfg = new WifiConfig();

@@ -74,9 +74,9 @@ namespace HDM9000Downloader
                     DebugModule.PrintLog("PROXY設定必要");
                     Common.ProxyUser = "";
                     Common.ProxyPass = "";
-                    ProxyAuth P = new ProxyAuth();
-                    P.ShowDialog();
-                    P.Dispose();
+                    ProxyAuth proxyAuth = new ProxyAuth();
+                    proxyAuth.ShowDialog();
+                    proxyAuth.Dispose();
                     break;
                 default:
                     DebugModule.PrintLog("WEB接続NG");

@@ -76,7 +76,7 @@ namespace HDM9000.Tests
 
         private static uint Djb(byte[] data) => data.Aggregate(5381u, (h, b) => unchecked(h * 33 + b));
 
-        // Opens Wi-Fi設定 through brnWiFi_Click on a drive whose pass.ini getSerial has read; use fills it in and clicks.
+        // Opens Wi-Fi設定 through btnWiFi_Click on a drive whose pass.ini getSerial has read; use fills it in and clicks.
         private static List<string> OpenWifi(string drive, Action<WifiConfig> use)
         {
             ConfigModule.USB_TPBOX_DRIVE = drive;
@@ -92,7 +92,7 @@ namespace HDM9000.Tests
                     catch { wifi.Close(); throw; }
                 }
             };
-            Click(ui, "brnWiFi_Click");
+            Click(ui, "btnWiFi_Click");
             Assert.True(used);
             return ui.Messages;
         }

@@ -479,10 +479,10 @@ namespace HDM9000
 			{
 				JsonMdl.HttpJsonCommunication.PostDelegate postDelegate =
 					(JsonMdl.HttpJsonCommunication.PostDelegate)ar.AsyncState;
-				JsonMdl.HTTPJsonPacket hTTPJsonPacket;
+				JsonMdl.HTTPJsonPacket PostPack;
 				try
 				{
-					hTTPJsonPacket = postDelegate.EndInvoke(ar);
+					PostPack = postDelegate.EndInvoke(ar);
 				}
 				catch (Exception ex)
 				{
@@ -495,7 +495,7 @@ namespace HDM9000
 					ProjectData.ClearProjectError();
 					return;
 				}
-				PostFinishEventSender(hTTPJsonPacket);
+				PostFinishEventSender(PostPack);
 			}
 
 			public System.Collections.Generic.Dictionary<string, JsonMdl.HTTPJsonPacket>
@@ -530,61 +530,61 @@ namespace HDM9000
 					enumerator = default(
 					System.Collections.Generic.Dictionary<string, JsonMdl.HTTPJsonPacket>.
 						Enumerator);
-				JsonMdl.HTTPJsonPacket hTTPJsonPacket = new JsonMdl.HTTPJsonPacket();
-				bool flag = true;
-				hTTPJsonPacket.Name = pKeyName;
-				hTTPJsonPacket.URL = pUrl;
-				hTTPJsonPacket.Encoding = pEncoding;
-				hTTPJsonPacket.ActionData = pAction;
-				hTTPJsonPacket.RequestJsonString = JsonConvert.SerializeObject(pAction);
-				WebRequest webRequest = WebRequest.Create(hTTPJsonPacket.URL);
+				JsonMdl.HTTPJsonPacket PostPack = new JsonMdl.HTTPJsonPacket();
+				bool MultiPart = true;
+				PostPack.Name = pKeyName;
+				PostPack.URL = pUrl;
+				PostPack.Encoding = pEncoding;
+				PostPack.ActionData = pAction;
+				PostPack.RequestJsonString = JsonConvert.SerializeObject(pAction);
+				WebRequest webRequest = WebRequest.Create(PostPack.URL);
 				webRequest.Proxy = WebRequest.GetSystemWebProxy();
 				if (CommonMdl.NetStatus == 2)
 				{
 					webRequest.Proxy.Credentials = new NetworkCredential(CommonMdl.ProxyUser,
 						CommonMdl.ProxyPass);
 				}
-				string text = "";
-				string text2;
-				if (flag)
+				string _postString = "";
+				string boundary_val;
+				if (MultiPart)
 				{
-					text2 = Environment.TickCount.ToString();
-					webRequest.ContentType = "multipart/form-data; boundary=" + text2;
-					text = "--" + text2 + "\r\n";
+					boundary_val = Environment.TickCount.ToString();
+					webRequest.ContentType = "multipart/form-data; boundary=" + boundary_val;
+					_postString = "--" + boundary_val + "\r\n";
 					if (!((Operators.CompareString(cSSNM, "", false) == 0)
 						| (Operators.CompareString(cSSID, "", false) == 0)))
 					{
 						if (cSSID.Length < 24)
 						{
-							text = string.Concat(new string[]
+							_postString = string.Concat(new string[]
 							{
-								text,
+								_postString,
 								"Content-Disposition: form-data; name=\"",
 								cSSNM,
 								"\"\r\n\r\nxxxxxxxxxxxxxxxxxxxxxxxx\r\n--",
-								text2,
+								boundary_val,
 								"\r\n"
 							});
 						}
 						else
 						{
-							text = string.Concat(new string[]
+							_postString = string.Concat(new string[]
 							{
-								text,
+								_postString,
 								"Content-Disposition: form-data; name=\"",
 								cSSNM,
 								"\"\r\n\r\n",
 								cSSID,
 								"\r\n--",
-								text2,
+								boundary_val,
 								"\r\n"
 							});
 						}
 					}
-					text = text 
+					_postString = _postString 
 						+ "Content-Disposition: form-data; name=\"JSON\"\r\n\r\n"
-						+ hTTPJsonPacket.RequestJsonString + "\r\n";
-					text = text + "\r\n--" + text2 + "--\r\n";
+						+ PostPack.RequestJsonString + "\r\n";
+					_postString = _postString + "\r\n--" + boundary_val + "--\r\n";
 				}
 				else
 				{
@@ -594,15 +594,15 @@ namespace HDM9000
 					{
 						if (cSSID.Length < 24)
 						{
-							text = text 
+							_postString = _postString 
 								+ cSSNM 
 								+ "=xxxxxxxxxxxxxxxxxxxxxxxx&";
 						}
 						else
 						{
-							text = string.Concat(new string[]
+							_postString = string.Concat(new string[]
 							{
-								text,
+								_postString,
 								cSSNM,
 								"=",
 								cSSID,
@@ -610,9 +610,9 @@ namespace HDM9000
 							});
 						}
 					}
-					text = text + "JSON=" + hTTPJsonPacket.RequestJsonString;
+					_postString = _postString + "JSON=" + PostPack.RequestJsonString;
 				}
-				byte[] bytes = pEncoding.GetBytes(text);
+				byte[] bytes = pEncoding.GetBytes(_postString);
 				webRequest.Method = "POST";
 				webRequest.ContentLength = bytes.Length;
 				Stream stream = null;
@@ -628,7 +628,7 @@ namespace HDM9000
 						JsonErrorEvent;
 					if (jsonErrorEvent != null)
 					{
-						jsonErrorEvent(ex.Message, hTTPJsonPacket.ResponceJsonString);
+						jsonErrorEvent(ex.Message, PostPack.ResponceJsonString);
 					}
 					ProjectData.ClearProjectError();
 				}
@@ -642,34 +642,34 @@ namespace HDM9000
 				WebResponse response = webRequest.GetResponse();
 				Stream responseStream = response.GetResponseStream();
 				using StreamReader streamReader = new StreamReader(responseStream,
-					hTTPJsonPacket.Encoding);
-				hTTPJsonPacket.ResponceJsonString = streamReader.ReadToEnd();
+					PostPack.Encoding);
+				PostPack.ResponceJsonString = streamReader.ReadToEnd();
 				try
 				{
-					hTTPJsonPacket.ReturnData.JsonObject =
+					PostPack.ReturnData.JsonObject =
 						RuntimeHelpers.GetObjectValue(
-							JsonConvert.DeserializeObject(hTTPJsonPacket.ResponceJsonString
+							JsonConvert.DeserializeObject(PostPack.ResponceJsonString
 								));
 				}
-				catch (JsonReaderException ex2)
+				catch (JsonReaderException ex)
 				{
-					ProjectData.SetProjectError(ex2);
-					JsonMdl.HttpJsonCommunication.JsonErrorEventHandler jsonErrorEvent2 =
+					ProjectData.SetProjectError(ex);
+					JsonMdl.HttpJsonCommunication.JsonErrorEventHandler jsonErrorEvent =
 						JsonErrorEvent;
-					if (jsonErrorEvent2 != null)
+					if (jsonErrorEvent != null)
 					{
-						jsonErrorEvent2(ex2.Message, hTTPJsonPacket.ResponceJsonString);
+						jsonErrorEvent(ex.Message, PostPack.ResponceJsonString);
 					}
 					ProjectData.ClearProjectError();
 				}
-				catch (FormatException ex3)
+				catch (FormatException ex)
 				{
-					ProjectData.SetProjectError(ex3);
-					JsonMdl.HttpJsonCommunication.JsonErrorEventHandler jsonErrorEvent3 =
+					ProjectData.SetProjectError(ex);
+					JsonMdl.HttpJsonCommunication.JsonErrorEventHandler jsonErrorEvent =
 						JsonErrorEvent;
-					if (jsonErrorEvent3 != null)
+					if (jsonErrorEvent != null)
 					{
-						jsonErrorEvent3(ex3.Message, hTTPJsonPacket.ResponceJsonString);
+						jsonErrorEvent(ex.Message, PostPack.ResponceJsonString);
 					}
 					ProjectData.ClearProjectError();
 				}
@@ -680,7 +680,7 @@ namespace HDM9000
 					{
 						cPackageCollection.Remove(pKeyName);
 					}
-					cPackageCollection.Add(pKeyName, hTTPJsonPacket);
+					cPackageCollection.Add(pKeyName, PostPack);
 					cPackageList.Clear();
 					try
 					{
@@ -697,7 +697,7 @@ namespace HDM9000
 						enumerator.Dispose();
 					}
 				}
-				return hTTPJsonPacket;
+				return PostPack;
 			}
 		}
 	}
