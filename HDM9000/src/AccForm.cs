@@ -1652,31 +1652,24 @@ namespace HDM9000
             this.BackColor = System.Drawing.Color.FromArgb(255, 215, 0);
 
             TextBox[] w_EBBox = { this.lblCity, this.lblBuyPlace, this.lblComKana, this.lblComName, this.lblFax, this.lblMail, this.lblPost, this.lblSecName, this.lblTantouKana, this.lblTantouName, this.lblTel };
-            TextBox wEBBox;
-
-            foreach (TextBox local_wEBBox in w_EBBox)
+            foreach (TextBox wEBBox in w_EBBox)
             {
-                wEBBox = local_wEBBox;
                 wEBBox.BackColor = System.Drawing.Color.FromArgb(255, 255, 255);
                 wEBBox.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
             }
 
             Button[] w_EBButt = { this.btn_CANCEL, this.btn_OK, this.btn_DispQuestion };
-            Button wEBButt;
             ComboBox[] w_EBCmb = { this.cmbPref, this.cmbQuestion1, this.cmbQuestion2 };
-            ComboBox wEBCmb;
 
-            foreach (var local_wEBButt in w_EBButt)
+            foreach (var wEBButt in w_EBButt)
             {
-                wEBButt = local_wEBButt;
                 wEBButt.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
                 wEBButt.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
 
             }
 
-            foreach (var local_wEBCmb in w_EBCmb)
+            foreach (var wEBCmb in w_EBCmb)
             {
-                wEBCmb = local_wEBCmb;
                 wEBCmb.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
                 wEBCmb.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
 

@@ -167,7 +167,7 @@ namespace HDM9000
 				this.DispProgressThread(this.DLS);
 				return 0;
 			}
-			switch (Strings.ChrW((int)response[0]))
+			switch (Strings.ChrW(response[0]))
 			{
 			case 'P':
 				if (Interaction.MsgBox("認証確認がとれていません。もう一度登録しますか？", MsgBoxStyle.YesNo | MsgBoxStyle.Question, null) != MsgBoxResult.Yes)
@@ -281,7 +281,7 @@ namespace HDM9000
 										if (Operators.CompareString(BitConverter.ToString(files[i].TimeStamp), BitConverter.ToString(localInfo.TimeStamp), false) == 0)
 										{
 											long localLength = new FileInfo(ConfigModule.USB_TPBOX_DRIVE + name).Length;
-											if (localLength != (long)files[i].Size)
+											if (localLength != files[i].Size)
 											{
 												break;
 											}
@@ -317,7 +317,7 @@ namespace HDM9000
 					else if (File.Exists(ConfigModule.USB_TPBOX_DRIVE + "\\" + name))
 					{
 						FileInfo localFile = new FileInfo(ConfigModule.USB_TPBOX_DRIVE + "\\" + name);
-						if (localFile.Length == (long)files[i].Size)
+						if (localFile.Length == files[i].Size)
 						{
 							byte[] md5 = CommonMdl.getMD5(ConfigModule.USB_TPBOX_DRIVE + "\\" + name);
 							if (md5 != null && Operators.CompareString(BitConverter.ToString(files[i].MD5), BitConverter.ToString(md5), false) == 0)
@@ -388,7 +388,7 @@ namespace HDM9000
 						}
 						CommonMdl.g_iFlag = 1;
                         Application.DoEvents();
-						if (Strings.ChrW((int)data[0]) != 'B' | Strings.ChrW((int)data[1]) != 'F')
+						if (Strings.ChrW(data[0]) != 'B' | Strings.ChrW(data[1]) != 'F')
 						{
 							this.DLS.mMessage = "ダウンロード失敗 (3)";
 							this.DispProgressThread(this.DLS);
@@ -1051,7 +1051,6 @@ namespace HDM9000
 
 		private void localSaveAndroidZip(string pURL, string saveFile)
 		{
-			string fileName = saveFile;
 			Uri address = new Uri(pURL);
 			if (this.downloadClient == null)
 			{
@@ -1064,7 +1063,7 @@ namespace HDM9000
 				this.downloadClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(this.downloadClient_DownloadProgressChanged);
 				this.downloadClient.DownloadFileCompleted += new AsyncCompletedEventHandler(this.downloadClient_DownloadFileCompleted);
 			}
-			this.downloadClient.DownloadFileAsync(address, fileName);
+			this.downloadClient.DownloadFileAsync(address, saveFile);
 		}
 
 		private void downloadClient_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
@@ -1165,7 +1164,7 @@ namespace HDM9000
 						{
 							if (writer != null)
 							{
-								((IDisposable)writer).Dispose();
+								writer.Dispose();
 							}
 						}
 						CommonMdl.DeleteFile(saveFile, "");
@@ -1196,7 +1195,7 @@ namespace HDM9000
 						{
 							if (writer != null)
 							{
-								((IDisposable)writer).Dispose();
+								writer.Dispose();
 							}
 						}
 						CommonMdl.DeleteFile(saveFile, "");

@@ -243,15 +243,13 @@ public partial class MainForm : Form
             lblBuyPlace, lblCompany, lblLimit, lblOptAIM, lblOptDPF, lblOptEU, lblPass, lblPhone, lblSerial,
             lblWarantee
         };
-        Button[] array3 = buttons;
-        foreach (var button in array3)
+        foreach (var button in buttons)
         {
             button.BackColor = Color.FromArgb(224, 224, 224);
             button.ForeColor = Color.FromArgb(0, 0, 0);
         }
 
-        Label[] array4 = labels;
-        foreach (var label in array4)
+        foreach (var label in labels)
         {
             label.BackColor = Color.FromArgb(255, 210, 4);
             label.ForeColor = Color.FromArgb(0, 0, 0);
@@ -430,7 +428,6 @@ public partial class MainForm : Form
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception ex2 = ex;
             Interaction.MsgBox("サーバーからの応答がありません。\r\n終了します。", MsgBoxStyle.Exclamation);
             Close();
             ProjectData.EndApp();
@@ -444,8 +441,8 @@ public partial class MainForm : Form
             if (!File.Exists(path))
             {
                 var requestUriString = "https://downloads.example/hdm_bin/ICSharpCode.SharpZipLib.dll";
-                var request = (HttpWebRequest)WebRequest.Create(requestUriString);
-                var response = (HttpWebResponse)request.GetResponse();
+                var request = WebRequest.Create(requestUriString);
+                var response = request.GetResponse();
                 var responseStream = response.GetResponseStream();
                 var fileStream = new FileStream(path, FileMode.Create, FileAccess.Write);
                 var buffer = new byte[1024];
@@ -464,10 +461,9 @@ public partial class MainForm : Form
                 responseStream.Close();
             }
         }
-        catch (Exception ex3)
+        catch (Exception ex)
         {
-            ProjectData.SetProjectError(ex3);
-            var ex4 = ex3;
+            ProjectData.SetProjectError(ex);
             ProjectData.ClearProjectError();
         }
 
@@ -637,7 +633,6 @@ public partial class MainForm : Form
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            var ex2 = ex;
             Interaction.MsgBox("サーバーからの応答がありません。\r\n終了します。", MsgBoxStyle.Exclamation);
             Close();
             ProjectData.EndApp();
@@ -792,7 +787,6 @@ public partial class MainForm : Form
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            var ex2 = ex;
             Interaction.MsgBox("インターネットへの接続ができません。", MsgBoxStyle.Exclamation);
             ProjectData.ClearProjectError();
         }

@@ -162,13 +162,13 @@ namespace HDM9000
                 {
                     case 10:
                         {
-                            ptr[i] = (byte)(0);
+                            ptr[i] = 0;
                             break;
                         }
 
                     case 13:
                         {
-                            ptr[i] = (byte)(0);
+                            ptr[i] = 0;
                             break;
                         }
                 }
@@ -376,10 +376,10 @@ namespace HDM9000
 
             try
             {
-                ip1 = (int)((ip >> 24) & (long)0xFF);
-                ip2 = (int)((ip >> 16) & (long)0xFF);
-                ip3 = (int)((ip >> 8) & (long)0xFF);
-                ip4 = (int)(ip & (long)0xFF);
+                ip1 = (int)((ip >> 24) & 0xFF);
+                ip2 = (int)((ip >> 16) & 0xFF);
+                ip3 = (int)((ip >> 8) & 0xFF);
+                ip4 = (int)(ip & 0xFF);
                 ipStr = ip1.ToString() + "." + ip2.ToString() + "." + ip3.ToString() + "." + ip4.ToString();
             }
             catch (Exception ex)

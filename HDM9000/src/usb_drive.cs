@@ -37,10 +37,10 @@ namespace HDM9000 {
                     usbWorkString = usbWorkString + "CompatibleID：";
                     if (device["CompatibleID"] != null) {
                         var compatibleIDArray = (string[])device["CompatibleID"];
-                        int loopTo = (int)Math.Round(unchecked((double)compatibleIDArray.Length - 1d));
+                        int loopTo = compatibleIDArray.Length - 1;
                         for (int idx = 0; idx <= loopTo; idx++) {
                             usbWorkString += compatibleIDArray[idx];
-                            if (idx != (int)Math.Round(unchecked((double)compatibleIDArray.Length - 1d))) {
+                            if (idx != compatibleIDArray.Length - 1) {
                                 usbWorkString += ", ";
                             }
                         }
@@ -138,10 +138,10 @@ namespace HDM9000 {
                     usbWorkString += "HardwareID：";
                     if (device["HardwareID"] != null) {
                         var hardwareIDArray = (string[])device["HardwareID"];
-                        int loopTo1 = (int)Math.Round(unchecked((double)hardwareIDArray.Length - 1d));
+                        int loopTo1 = hardwareIDArray.Length - 1;
                         for (int idx = 0; idx <= loopTo1; idx++) {
                             usbWorkString += hardwareIDArray[idx];
-                            if (idx != (int)Math.Round(unchecked((double)hardwareIDArray.Length - 1d))) {
+                            if (idx != hardwareIDArray.Length - 1) {
                                 usbWorkString += ", ";
                             }
                         }
@@ -274,7 +274,7 @@ namespace HDM9000 {
                 writer = new BinaryWriter(fs);
                 wifiSettingBytes = cfg.wifiSetting2Bytes(cfg.WifiSetting);
                 writer.Write(wifiSettingBytes);
-                var djbhash = (uint)cfg.DJBHash(5381U, ref wifiSettingBytes);
+                var djbhash = cfg.DJBHash(5381U, ref wifiSettingBytes);
                 writer.Write(djbhash);
             } catch (Exception ex) {
                 ProjectData.ClearProjectError();

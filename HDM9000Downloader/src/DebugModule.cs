@@ -19,7 +19,6 @@ namespace HDM9000Downloader
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception e = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -35,7 +34,6 @@ namespace HDM9000Downloader
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception e = ex;
                 ret = false;
                 ProjectData.ClearProjectError();
             }

@@ -236,21 +236,20 @@ namespace HDM9000Downloader
                     }
 
                     DebugModule.PrintLog("WEB接続確認開始：" + url);
-                    req = (HttpWebRequest)WebRequest.Create(url);
+                    req = WebRequest.Create(url);
                     req.Method = "HEAD";
                     DebugModule.PrintLog("WEB接続確認受信開始");
-                    res = (HttpWebResponse)req.GetResponse();
+                    res = req.GetResponse();
                 }
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception e = ex;
-                    DebugModule.PrintLog("WEB接続確認失敗：" + e.Message.ToString());
-                    if (e.Message.IndexOf("(407) プロキシ認証が必要です") >= 0)
+                    DebugModule.PrintLog("WEB接続確認失敗：" + ex.Message.ToString());
+                    if (ex.Message.IndexOf("(407) プロキシ認証が必要です") >= 0)
                     {
                         retVal = 2;
                     }
-                    else if (e.Message.IndexOf("(407) Proxy Authentication Required") >= 0)
+                    else if (ex.Message.IndexOf("(407) Proxy Authentication Required") >= 0)
                     {
                         retVal = 2;
                     }

@@ -20,7 +20,7 @@ namespace HDM9000Downloader
         static http_mod()
         {
             JsonCom = new HttpJsonCommunication();
-            syncobj = RuntimeHelpers.GetObjectValue(new object());
+            syncobj = new object();
         }
 
         private static HttpJsonCommunication JsonCom
@@ -45,7 +45,6 @@ namespace HDM9000Downloader
             rd = new ReturnData();
             Hashtable param;
             string version;
-            object obj, obj2;
 
 
             object syncObject = syncobj;
@@ -98,16 +97,14 @@ namespace HDM9000Downloader
             }
             else if ((NewLateBinding.LateGet(rd[1], null, "ToString", new object[0] { }, null, null, null).ToString() != "null") & (NewLateBinding.LateGet(rd[1], null, "ToString", new object[0] { }, null, null, null).ToString() != string.Empty))
             {
-                obj = RuntimeHelpers.GetObjectValue(rd[1]);
-                pPath = NewLateBinding.LateGet(obj, null, "ToString", new object[0] { }, null, null, null).ToString().Trim();
+                pPath = NewLateBinding.LateGet(rd[1], null, "ToString", new object[0] { }, null, null, null).ToString().Trim();
                 DebugModule.PrintLog("最新版：" + pPath);
                 Application.DoEvents();
                 result = true;
             }
             else
             {
-                obj2 = RuntimeHelpers.GetObjectValue(rd[2]);
-                pPath = NewLateBinding.LateGet(obj2, null, "ToString", new object[0] { }, null, null, null).ToString().Trim();
+                pPath = NewLateBinding.LateGet(rd[2], null, "ToString", new object[0] { }, null, null, null).ToString().Trim();
             }
 
             return result;

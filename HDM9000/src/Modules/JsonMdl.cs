@@ -109,23 +109,9 @@ namespace HDM9000
 						return;
 					}
 					cJsonList.Clear();
-					object obj;
-					System.Collections.IEnumerator enumerator = default(System.Collections.IEnumerator);
-					try
+					foreach (object obj in (System.Collections.IEnumerable)value)
 					{
-						enumerator = ((System.Collections.IEnumerable)value).GetEnumerator();
-						while (enumerator.MoveNext())
-						{
-							obj = enumerator.Current;
-							cJsonList.Add(RuntimeHelpers.GetObjectValue(obj));
-						}
-					}
-					finally
-					{
-						if (enumerator is System.IDisposable)
-						{
-							((System.IDisposable)enumerator).Dispose();
-						}
+						cJsonList.Add(RuntimeHelpers.GetObjectValue(obj));
 					}
 					cJsonObject = RuntimeHelpers.GetObjectValue(value);
 				}
@@ -136,19 +122,13 @@ namespace HDM9000
 			{
 				get
 				{
-					object objectValue = RuntimeHelpers.GetObjectValue(JsonObject);
-					string text = "SelectToken";
-					object[] array = new object[1];
-					array[0] = pToken;
-					object[] array2 = array;
-					object[] arguments = array2;
-					bool[] array3 = new bool[1];
-					array3[0] = true;
+					object[] NewLateIndex = new object[] { pToken };
+					bool[] NewLateCopyBack = new bool[] { true };
 					object result = 
-						NewLateBinding.LateGet(objectValue, null, text, arguments, null, null, array3);
-					if (array3[0])
+						NewLateBinding.LateGet(RuntimeHelpers.GetObjectValue(JsonObject), null, "SelectToken", NewLateIndex, null, null, NewLateCopyBack);
+					if (NewLateCopyBack[0])
 					{
-						pToken = (string)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(array2[0]), typeof(string));
+						pToken = (string)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(NewLateIndex[0]), typeof(string));
 						return result;
 					}
 					return result;
@@ -526,10 +506,6 @@ namespace HDM9000
 			private JsonMdl.HTTPJsonPacket PostRtn(string pKeyName, JsonMdl.ActionData pAction,
 				string pUrl, Encoding pEncoding)
 			{
-				System.Collections.Generic.Dictionary<string, JsonMdl.HTTPJsonPacket>.Enumerator
-					enumerator = default(
-					System.Collections.Generic.Dictionary<string, JsonMdl.HTTPJsonPacket>.
-						Enumerator);
 				JsonMdl.HTTPJsonPacket PostPack = new JsonMdl.HTTPJsonPacket();
 				bool MultiPart = true;
 				PostPack.Name = pKeyName;
@@ -682,19 +658,10 @@ namespace HDM9000
 					}
 					cPackageCollection.Add(pKeyName, PostPack);
 					cPackageList.Clear();
-					try
+					foreach (System.Collections.Generic.KeyValuePair<string,
+						JsonMdl.HTTPJsonPacket> current in cPackageCollection)
 					{
-						enumerator = cPackageCollection.GetEnumerator();
-						while (enumerator.MoveNext())
-						{
-							System.Collections.Generic.KeyValuePair<string,
-								JsonMdl.HTTPJsonPacket> current = enumerator.Current;
-							cPackageList.Add(current.Value);
-						}
-					}
-					finally
-					{
-						enumerator.Dispose();
+						cPackageList.Add(current.Value);
 					}
 				}
 				return PostPack;
