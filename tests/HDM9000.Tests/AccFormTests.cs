@@ -10,7 +10,7 @@ using Xunit;
 
 namespace HDM9000.Tests
 {
-    // J3: user registration and edit (AccForm, opened by MainForm).
+    // User registration and edit (AccForm, opened by MainForm).
     public class AccFormTests
     {
         // Starts MainForm in this process on a copy of the device, as the program starts it (MainForm_Load runs in Show).

@@ -5,10 +5,11 @@ using Xunit;
 
 namespace HDM9000.Tests
 {
-    // The rules of CommonMdl that J1, J2, J3 (rows from the server), J4 (file list, MD5) and J8 (Wi-Fi bytes) rest on.
+    // The rules of CommonMdl that the start-up, the proxy authentication, the user registration (rows from the server),
+    // the software update (file list, MD5) and the Wi-Fi settings (Wi-Fi bytes) rest on.
     public class CommonMdlTests
     {
-        // J2: 407 → 2; the entered credentials are checked (wrong → false, right → true); no answer at all → -1.
+        // Proxy authentication: 407 → 2; the entered credentials are checked (wrong → false, right → true); no answer at all → -1.
         [Fact]
         public void ConnectionAndProxyCredentialChecks()
         {
@@ -56,7 +57,7 @@ namespace HDM9000.Tests
             Assert.Equal(new byte[] { 2, 3, 4 }, part);
         }
 
-        // J4 compares these with the update server's MD5: a file not on the drive has none.
+        // The software update compares these with the update server's MD5: a file not on the drive has none.
         [Fact]
         public void Md5OfAFileOrNoneWhenMissing()
         {

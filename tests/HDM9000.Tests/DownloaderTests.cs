@@ -7,7 +7,7 @@ using Xunit;
 
 namespace HDM9000.Tests
 {
-    // D1: HDM9000Downloader.exe downloads the newest HDM9000.exe and starts it.
+    // HDM9000Downloader.exe downloads the newest HDM9000.exe and starts it.
     public class DownloaderTests
     {
         [Fact]

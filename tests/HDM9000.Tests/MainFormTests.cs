@@ -10,7 +10,7 @@ using Xunit;
 
 namespace HDM9000.Tests
 {
-    // J1 start-up and status, J2 proxy authentication, J6 web link: MainForm as the program opens it.
+    // Start-up and status, proxy authentication, the web link: MainForm as the program opens it.
     public class MainFormTests
     {
         // Shows MainForm (Load runs appInitialize) on the Ui thread, hands it to check, then closes it.
@@ -25,7 +25,7 @@ namespace HDM9000.Tests
             });
         }
 
-        // J1 (and J6's link): a registered machine with a user; the licence server refuses.
+        // Start-up (and the web link): a registered machine with a user; the licence server refuses.
         [Fact]
         public void ShowsTheMachineUserAndStatus()
         {
@@ -52,7 +52,7 @@ namespace HDM9000.Tests
             }
         }
 
-        // J2: the proxy answers 407; ProxyAuth asks, and with the right credentials the start-up goes on.
+        // Proxy authentication: the proxy answers 407; ProxyAuth asks, and with the right credentials the start-up goes on.
         [Fact]
         public void ProxyDemandingCredentialsAsksForThemAndGoesOn()
         {
@@ -82,7 +82,7 @@ namespace HDM9000.Tests
             }
         }
 
-        // J1: a newer version on offer → HDM9000.exe starts HDM9000Downloader.exe with v=… and exits; the downloader,
+        // Start-up: a newer version on offer → HDM9000.exe starts HDM9000Downloader.exe with v=… and exits; the downloader,
         // forced to overwrite by v=, replaces HDM9000.exe with the offered file (whose message box is left unanswered).
         [Fact]
         public void NewerVersionStartsTheDownloaderAndExits()
@@ -111,7 +111,7 @@ namespace HDM9000.Tests
             }
         }
 
-        // J1's questions when the server first answers "false": asked again, and the second answer counts.
+        // The start-up's questions when the server first answers "false": asked again, and the second answer counts.
         [Fact]
         public void AFalseAnswerIsAskedAgainAndItsAnswerCounts()
         {
@@ -134,7 +134,7 @@ namespace HDM9000.Tests
             }
         }
 
-        // J1: a serial the server does not know → the server's message, and the program ends there.
+        // Start-up: a serial the server does not know → the server's message, and the program ends there.
         [Fact]
         public void UnregisteredSerialEndsWithTheServersMessage()
         {

@@ -9,12 +9,12 @@ using Xunit;
 
 namespace HDM9000.Tests
 {
-    // J5 (取扱説明書) and J8 (Wi-Fi設定), through MainForm's button handlers.
+    // The manual (取扱説明書) and the Wi-Fi settings (Wi-Fi設定), through MainForm's button handlers.
     public class ManualAndWifiTests
     {
         private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
-        // Calls a MainForm button handler as its Click does (MainForm is not shown: its Load is J1's start-up; btnWiFi is hidden).
+        // Calls a MainForm button handler as its Click does (MainForm is not shown: its Load is the start-up; btnWiFi is hidden).
         private static void Click(Ui ui, string handler)
         {
             ui.Run(() =>

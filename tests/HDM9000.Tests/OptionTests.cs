@@ -3,7 +3,7 @@ using Xunit;
 
 namespace HDM9000.Tests
 {
-    // J7 option application (AddOptForm) and J9 password card registration (SetLimit), opened by MainForm's hidden buttons.
+    // Option application (AddOptForm) and password card registration (SetLimit), opened by MainForm's hidden buttons.
     public class OptionTests
     {
         [Fact]

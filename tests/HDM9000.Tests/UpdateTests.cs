@@ -9,7 +9,7 @@ using Xunit;
 
 namespace HDM9000.Tests
 {
-    // J4/J10: DLForm uploads the drive's logs and brings the update server's files onto the drive.
+    // The software and tablet firmware updates: DLForm uploads the drive's logs and brings the update server's files onto the drive.
     public class UpdateTests
     {
         private const string Serial = "9000123", Pass = "7K4M2Q9X";
