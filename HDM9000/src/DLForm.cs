@@ -167,7 +167,7 @@ namespace HDM9000
 				this.DispProgressThread(this.DLS);
 				return 0;
 			}
-			switch (Strings.ChrW(response[0]))
+			switch (Strings.ChrW((int)response[0]))
 			{
 			case 'P':
 				if (Interaction.MsgBox("認証確認がとれていません。もう一度登録しますか？", MsgBoxStyle.YesNo | MsgBoxStyle.Question, null) != MsgBoxResult.Yes)
